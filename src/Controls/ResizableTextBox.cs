@@ -1,0 +1,79 @@
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using LabVolt.Windows.Forms;
+
+namespace ScadaApplication.Controls
+{
+    /// <summary>
+    /// A text box that scales its bounds and font by a percentage of its initial values.
+    /// </summary>
+    public class ResizableTextBox : TextBox, IScadaItem
+    {
+        private float itemSize = 100;
+        private Size initSize;
+        private Point initLocation;
+
+        /// <summary>
+        /// Neither this field nor fontStyle has a setter here, so the font always scales from 8.25
+        /// with Regular style.
+        /// </summary>
+        private float originalFontSize = 8.25f;
+        private FontStyle fontStyle;
+
+        private System.ComponentModel.IContainer components;
+
+        public ResizableTextBox()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Sets the initial size and location.
+        /// </summary>
+        public void InitializeSizeAndLocation()
+        {
+            // Call this at 100% before SetItemSize. Otherwise initSize is 0x0 and the control
+            // collapses.
+            this.initSize = this.Size;
+            this.initLocation = this.Location;
+        }
+
+        /// <summary>
+        /// Sets the size of the instrument. All the instrument controls are resized accordingly.
+        /// </summary>
+        /// <param name="value"></param>
+        public void SetItemSize(float value)
+        {
+            this.itemSize = value;
+            // Computed from the initial values, so repeated calls do not compound. For example,
+            // 100x20 at (10,20) at 150 gives 150x30 at (15,30).
+            this.Height = (int)(this.initSize.Height * this.itemSize / 100);
+            this.Width = (int)(this.initSize.Width * this.itemSize / 100);
+            this.Left = (int)(this.initLocation.X * this.itemSize / 100);
+            this.Top = (int)(this.initLocation.Y * this.itemSize / 100);
+
+            // For example, 8.25 at 150 gives 12.375 pt. A value of 0 gives a zero font size, which
+            // the Font constructor rejects with ArgumentException.
+            this.Font = new System.Drawing.Font(this.Font.FontFamily, (this.originalFontSize * this.itemSize / 100), fontStyle);
+        }
+
+        /// <summary>
+        /// Dispose of this control's components.
+        /// </summary>
+        /// <param name="disposing">If true, dispose of managed resources.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using ScadaApplication.Resources.Translation;
+using ScadaApplication.Instruments.Chopper.ScadaItems;
+using LabVolt.LVDacEms.LVEmsCommon;
+
+namespace ScadaApplication.Instruments.Chopper.Functions
+{
+    /// <summary>
+    /// Buck chopper low mode: duty cycle and switching frequency knobs, a duty cycle meter and
+    /// start/stop.
+    /// </summary>
+    public class BuckChopperLowFunction : Function
+    {
+        public BuckChopperLowFunction()
+        {
+            function = LVEmsChopper.FunctionType.BUCK_CHOPPER_LOW;
+
+            ScadaItem scadaItem = new FunctionBuckChopperLow();
+            // Only the combined panel gets a title here; the other items keep their own.
+            scadaItem.Title = Strings.AllItems;
+            scadaItems.Add(scadaItem);
+
+            scadaItem = new KnobDutyCycle();
+            scadaItems.Add(scadaItem);
+
+            scadaItem = new KnobSwitchingFreq();
+            scadaItems.Add(scadaItem);
+
+            scadaItem = new MeterDutyCycle();
+            scadaItems.Add(scadaItem);
+
+            scadaItem = new SwitchStartStop();
+            scadaItems.Add(scadaItem);
+        }
+    }
+}

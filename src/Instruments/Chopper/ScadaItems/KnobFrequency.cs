@@ -1,0 +1,88 @@
+using ScadaApplication.Controls;
+using LabVolt.LVDacEms.LVEmsCommon;
+using OpcUtil.LVDacEms;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ScadaApplication.Instruments.Chopper.ScadaItems
+{
+    /// <summary>
+    /// Standalone knob for the chopper frequency command, bound to FrequencyKnob when Connect runs.
+    /// </summary>
+    public class KnobFrequency : ScadaInput
+    {
+        // OPC Bindings
+        OpcInstChopperCtrl opcChopperCtrl;
+
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components;
+
+        /// <summary>
+        /// Constructor of the gauge widget.
+        /// </summary>
+        public KnobFrequency()
+        {
+            // Creates the components container before InitializeControls sets the title and input
+            // type.
+            InitializeComponent();
+            InitializeControls();
+            // Unlike the other chopper knobs, this one never sets integerKnob, so it keeps the
+            // value it had from the base class.
+            UpdateInterface();
+        }
+
+        /// <summary>
+        /// Initializes signals by binding to the OPC server and 
+        /// adding all signals to the signal list.
+        /// </summary>
+        public override void Connect()
+        {
+            // The cast throws InvalidCastException unless the connection's OPC application is a
+            // DataApp. computer must already be assigned here.
+            opcChopperCtrl = ( (DataApp)computer.Connection.OpcApp).ChopperCtrl;
+
+            SetOpcBinding(opcChopperCtrl.FrequencyKnob);
+        }
+
+        /// <summary>
+        /// Initializes the control containing control constants.
+        /// </summary>
+        public override void InitializeControls()
+        {
+            Title = ScadaApplication.Resources.Translation.Strings.Frequency;
+            MaxText = "";
+            ZeroText = "";
+            MinText = "";
+            InputType = InputTypeEnum.Knob;
+        }
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        }
+
+        #endregion
+    }
+}

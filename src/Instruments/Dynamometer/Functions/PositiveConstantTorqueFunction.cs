@@ -1,0 +1,53 @@
+using ScadaApplication.Resources.Translation;
+using ScadaApplication.Instruments.Dynamometer.ScadaItems;
+using LabVolt.LVDacEms.LVEmsCommon;
+
+namespace ScadaApplication.Instruments.Dynamometer.Functions
+{
+    /// <summary>
+    /// Item list for the positive constant-torque load mode. The torque knob is its only knob or
+    /// slider.
+    /// </summary>
+    public class PositiveConstantTorqueFunction : Function
+    {
+        public PositiveConstantTorqueFunction()
+        {
+            function = LVEms8960.LoadType.PositiveConstantTorque;
+
+            #region ScadaItems
+
+            ScadaItem scadaItem;
+
+            // The combined item goes first and takes the AllItems title. The single items follow
+            // in list order.
+            scadaItem = new FunctionPositiveConstantTorque();
+            scadaItem.Title = Strings.AllItems;
+            scadaItems.Add(scadaItem);
+
+            scadaItem = new KnobTorque();
+            scadaItems.Add(scadaItem);
+
+            scadaItem = new MeterSpeed();
+            scadaItems.Add(scadaItem);
+
+            scadaItem = new MeterTorque();
+            scadaItems.Add(scadaItem);
+
+            scadaItem = new MeterPower();
+            scadaItems.Add(scadaItem);
+
+            scadaItem = new MeterEnergy();
+            scadaItems.Add(scadaItem);
+
+            scadaItem = new MeterTemperature();
+            scadaItems.Add(scadaItem);
+
+            scadaItem = new LedOverheat();
+            scadaItems.Add(scadaItem);
+
+            scadaItem = new SwitchStartStop();
+            scadaItems.Add(scadaItem);
+            #endregion
+        }
+    }
+}

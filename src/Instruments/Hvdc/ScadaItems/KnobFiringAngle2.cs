@@ -1,0 +1,54 @@
+using ScadaApplication.Resources.Translation;
+using OpcUtil.LVDacEms;
+using LabVolt.LVDacEms.LVEmsCommon;
+
+namespace ScadaApplication.Instruments.Hvdc.ScadaItems
+{
+    public partial class KnobFiringAngle2 : Controls.ScadaInput
+    {
+        /// <summary>
+        /// Null until Connect runs.
+        /// </summary>
+        private OpcInstHvdc opcHvdc = null;
+
+        /**************************************************************************/
+        /* Constructor.                                                           */
+        /**************************************************************************/
+        public KnobFiringAngle2() :
+            base()
+        {
+            // Designer setup comes first so InitializeControls and UpdateInterface act on a built
+            // control.
+            InitializeComponent();
+
+            //Initialize control parameters.
+            InitializeControls();
+            
+            // Refreshes the display from the values just set, before any OPC binding exists.
+            UpdateInterface();
+        }
+
+        /**************************************************************************/
+        /* Connects the item to the OPC and databasing.                           */
+        /**************************************************************************/
+        public override void Connect()
+        {
+            opcHvdc = ((DataApp)computer.Connection.OpcApp).Hvdc;
+            // Binds the knob to the FiringAngle2 item. Needs the computer's Connection, with
+            // OpcApp being a DataApp.
+            SetOpcBinding(opcHvdc.FiringAngle2Knob);
+        }
+
+        /**************************************************************************/
+        /* Initializes control parameters.                                        */
+        /**************************************************************************/
+        public override void InitializeControls()
+        {
+            Title = Strings.FiringAngle2;
+            MaxText = "";
+            ZeroText = "";
+            MinText = "";
+            InputType = InputTypeEnum.Knob;
+        }
+    }
+}

@@ -1,0 +1,39 @@
+using LabVolt.LVDacEms.LVEmsCommon.LVEms8960;
+using ScadaApplication.Instruments.PowerSupply.ScadaItems;
+using ScadaApplication.Resources.Translation;
+
+namespace ScadaApplication.Instruments.PowerSupply.Functions
+{
+    /// <summary>
+    /// NiMH dT/dt charge mode: no setpoint knob and no overheat light, only the five meters and the
+    /// start/stop switch.
+    /// </summary>
+    public class NiMhChargerdTdtFunction : Function
+    {
+        public NiMhChargerdTdtFunction()
+        {
+            function = PowerSupplyType.NiMhChargerdTdt;
+
+            ScadaItem item;
+
+            // ALL ITEMS
+            item = new FunctionNiMhChargerdTdt();
+
+            // The combined item is added first and titled All items.
+            item.Title = Strings.AllItems;
+            scadaItems.Add(item);
+            item = new MeterVoltage();
+            scadaItems.Add(item);
+            item = new MeterCurrent();
+            scadaItems.Add(item);
+            item = new MeterPower();
+            scadaItems.Add(item);
+            item = new MeterEnergy();
+            scadaItems.Add(item);
+            item = new MeterTemperature();
+            scadaItems.Add(item);
+            item = new SwitchStartStop();
+            scadaItems.Add(item);
+        }
+    }
+}

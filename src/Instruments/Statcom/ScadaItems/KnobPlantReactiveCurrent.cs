@@ -1,0 +1,78 @@
+namespace ScadaApplication.Instruments.Statcom.ScadaItems
+{
+    using OpcUtil.LVDacEms;
+    using System.ComponentModel;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// Standalone setpoint knob for plant reactive current. It binds the instrument's
+    /// PlantReactiveCurrentKnob item.
+    /// </summary>
+    public class KnobPlantReactiveCurrent : ScadaApplication.Controls.ScadaInput
+    {
+        private OpcUtil.LVDacEms.OpcInstStatcom opcStatcom;
+        private IContainer components = null;
+
+        #region Initialization
+
+        public KnobPlantReactiveCurrent()
+        {
+            this.InitializeComponent();
+
+            this.InitializeControls();
+
+            // UpdateInterface runs last so it sees the title, blank labels and input type set just
+            // before.
+            this.UpdateInterface();
+        }
+
+        public override void Connect()
+        {
+            // This reads this.computer and its connection, so both must be assigned before Connect
+            // is called.
+            this.opcStatcom = (OpcInstStatcom)(object)this.computer.Connection.OpcApp.Statcom;
+
+            this.SetOpcBinding(this.opcStatcom.PlantReactiveCurrentKnob);
+        }
+
+        public override void InitializeControls()
+        {
+            this.Title = ScadaApplication.Resources.Translation.Strings.PlantReactiveCurrent;
+            // The max, zero and min labels are blanked, so no scale text is shown beside the knob.
+            this.MaxText = "";
+            this.ZeroText = "";
+            this.MinText = "";
+            this.InputType = ScadaApplication.Controls.ScadaInput.InputTypeEnum.Knob;
+        }
+
+        #endregion
+
+        #region Dispose
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+        }
+        #endregion
+        #endregion
+    }
+}

@@ -1,0 +1,68 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using OpcUtil.LVDacEms;
+using ScadaApplication.Controls;
+using ScadaApplication.Resources.Translation;
+
+
+namespace ScadaApplication.Instruments.Thyristor.ScadaItems
+{
+    /// <summary>
+    /// Knob input bound to the thyristor command value.
+    /// </summary>
+    public class KnobCommand : ScadaInput
+    {
+        private OpcInstThyristor opcThyristor;
+        private IContainer components;
+
+        /// <summary>
+        /// The title, empty scale texts and Knob type are set before UpdateInterface runs.
+        /// </summary>
+        public KnobCommand()
+        {
+            InitializeComponent();
+            
+            InitializeControls();
+
+            UpdateInterface();
+        }
+
+        /// <summary>
+        /// Called when Mode becomes Start. computer must be set by Initialize and its OpcApp must
+        /// be a DataApp. Otherwise the casts throw.
+        /// </summary>
+        public override void Connect()
+        {
+            // Get thyristor instance
+            opcThyristor = (OpcInstThyristor)((DataApp)computer.Connection.OpcApp).Thyristor;
+
+            // Binding
+            SetOpcBinding(opcThyristor.CommandKnob);
+        }
+
+        public override void InitializeControls()
+        {
+            Title = Strings.Value;
+            MaxText = "";
+            ZeroText = "";
+            MinText = "";
+            InputType = InputTypeEnum.Knob;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            components = new Container();
+            this.AutoScaleMode = AutoScaleMode.Font;
+        }
+    }
+}
