@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using ScadaApplication.Instruments;
 using ScadaApplication.DrawingItems;
-using ScadaApplication.PropertiesManager;
 
 namespace ScadaApplication
 {

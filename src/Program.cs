@@ -59,6 +59,7 @@ namespace ScadaApplication {
         exceptionDetails.AppendLine("---------------------------------------");
 
         string errorLogFilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Contoso Learning\Error Log.txt";
+        Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Contoso Learning");
         // WriteAllText overwrites any previous log, so only the latest failure is kept.
         File.WriteAllText(errorLogFilePath, exceptionDetails.ToString());
 

@@ -114,9 +114,10 @@ namespace ScadaApplication
             // Initialize toolbox
             toolbox = new ToolBox();
             toolbox.SetScadaWindow(scadaWindow);
-            // The toolbox is sized to the left panel and anchored so it follows the panel's width.
+            // The toolbox is docked at the top of the left panel so it follows the panel's width
+            // (an anchor set while the panel is not laid out yet leaves it at width 0 under Mono).
             toolbox.Width = splitContainerScada.Panel1.Width;
-            toolbox.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            toolbox.Dock = DockStyle.Top;
             toolbox.ComputersChanged += new EventHandler(OnComputersChanged);
             splitContainerScada.Panel1.Controls.Add(toolbox);
 

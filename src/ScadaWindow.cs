@@ -88,7 +88,7 @@ namespace ScadaApplication
 			this.Resize += OnResize;
 			// Elapsed is raised on a thread-pool thread, so the handler marshals to the UI thread.
 			// The handler stops the timer on its first tick, so it fires once per switch to
-			// Acquisition even with AutoReset on.
+			// Start even with AutoReset on.
 			this.delayTimer = new System.Timers.Timer(3000); // 3000 ms = 3 seconds
 			this.delayTimer.Elapsed += OnDelayTimerTick;
 			this.delayTimer.AutoReset = true;
@@ -423,9 +423,9 @@ namespace ScadaApplication
 		{
 			this.mode = mode;
 
-			// In Acquisition the canvas stays disabled for the 3 s delay. OnDelayTimerTick enables
+			// In Start the canvas stays disabled for the 3 s delay. OnDelayTimerTick enables
 			// it again.
-			if (mode == ModeEnum.Acquisition)
+			if (mode == ModeEnum.Start)
 			{
 				this.Enabled = false;
 				this.delayTimer.Start();
@@ -435,7 +435,7 @@ namespace ScadaApplication
             {
                 scadaItem.Mode = mode;
 
-                // Only Design makes hidden scada items visible again. Acquisition leaves their
+                // Only Design makes hidden scada items visible again. Start leaves their
                 // visibility as it is.
                 if (mode == ModeEnum.Design)
                 {

@@ -377,7 +377,7 @@ namespace ScadaApplication
 				return;
 			}
 			Bitmap bitmap = new Bitmap(item.Width, item.Height);
-			item.DrawToBitmap(bitmap, new Rectangle(0, 0, item.Width, item.Height));
+			item.DrawToBitmap(bitmap, new System.Drawing.Rectangle(0, 0, item.Width, item.Height));
 
 			// The panel width follows the control width minus a 20-pixel margin. Its height stays
 			// at the current maximum, 340 by default.
@@ -507,7 +507,8 @@ namespace ScadaApplication
             // 
             this.listBoxScadaItems.Anchor = ((AnchorStyles)(((AnchorStyles.Top | AnchorStyles.Left) 
 						| AnchorStyles.Right)));
-            this.listBoxScadaItems.DisplayMember = "Title";
+            // No DisplayMember: each item shows its ToString, its Title. Mono reads a DisplayMember
+            // through the first item's own Title override, which fails on items of other types.
 			this.listBoxScadaItems.Enabled = false;
             this.listBoxScadaItems.FormattingEnabled = true;
             this.listBoxScadaItems.Items.AddRange(new object[] {

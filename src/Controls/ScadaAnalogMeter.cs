@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using ScadaApplication.Instruments;
-using ScadaApplication.Dialogs;
 using ScadaApplication.Resources.Translation;
 
 using OpcUtil;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.ComponentModel;
 
 using ScadaApplication.Instruments;
-using ScadaApplication.Dialogs;
 using ScadaApplication.Resources.Translation;
 using System.Windows.Forms;
 

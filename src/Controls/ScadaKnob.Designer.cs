@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using LabVolt.Windows.Forms;
 using ScadaApplication.Instruments;
 using OpcUtil;
-using ScadaApplication.Correction.Oscilloscope;
 using ScadaApplication.Resources.Translation;
 
 namespace ScadaApplication.Controls
@@ -251,10 +250,10 @@ namespace ScadaApplication.Controls
         /// </summary>
         private void InitializeComponent()
         {
-            this.labelValue = new ScadaApplication.ResizableLabel();
-            this.labelTitle = new ScadaApplication.ResizableLabel();
+            this.labelValue = new ScadaApplication.Controls.ResizableLabel();
+            this.labelTitle = new ScadaApplication.Controls.ResizableLabel();
             this.knobBtn = new LabVolt.Windows.Forms.LVKnobBtn();
-            this.groupBox1 = new ScadaApplication.ResizableGroupBox();
+            this.groupBox1 = new ScadaApplication.Controls.ResizableGroupBox();
             this.groupBox1.SuspendLayout();
             this.SuspendLayout();
             // 

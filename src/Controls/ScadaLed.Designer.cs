@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using LabVolt.Windows.Forms;
 using ScadaApplication.Instruments;
 using OpcUtil;
-using ScadaApplication.Correction.Oscilloscope;
 
 namespace ScadaApplication.Controls
 {
@@ -119,7 +118,7 @@ namespace ScadaApplication.Controls
         private void InitializeComponent()
         {
             this.led = new LabVolt.Windows.Forms.Led();
-            this.labelTitle = new ScadaApplication.ResizableLabel();
+            this.labelTitle = new ScadaApplication.Controls.ResizableLabel();
             this.SuspendLayout();
             // 
             // led

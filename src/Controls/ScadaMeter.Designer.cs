@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ScadaApplication.Instruments;
 using OpcUtil;
-using ScadaApplication.Correction.Oscilloscope;
 
 namespace ScadaApplication.Controls
 {
@@ -176,8 +175,8 @@ namespace ScadaApplication.Controls
         /// </summary>
         private void InitializeComponent()
         {
-            this.labelTitle = new ScadaApplication.ResizableLabel();
-            this.labelMeterValue = new ScadaApplication.ResizableLabel();
+            this.labelTitle = new ScadaApplication.Controls.ResizableLabel();
+            this.labelMeterValue = new ScadaApplication.Controls.ResizableLabel();
             this.SuspendLayout();
             // 
             // labelTitle

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using ScadaApplication.Instruments;
 using OpcUtil;
-using ScadaApplication.Correction.Oscilloscope;
 
 namespace ScadaApplication.Controls
 {
@@ -261,12 +260,12 @@ namespace ScadaApplication.Controls
         /// </summary>
         private void InitializeComponent()
         {
-            this.slideGroupBox = new ScadaApplication.ResizableGroupBox();
-            this.labelZero = new ScadaApplication.ResizableLabel();
-            this.labelMinText = new ScadaApplication.ResizableLabel();
-            this.labelMaxText = new ScadaApplication.ResizableLabel();
-            this.labelValue = new ScadaApplication.ResizableLabel();
-            this.trackBar = new ScadaApplication.ResizableTrackBar();
+            this.slideGroupBox = new ScadaApplication.Controls.ResizableGroupBox();
+            this.labelZero = new ScadaApplication.Controls.ResizableLabel();
+            this.labelMinText = new ScadaApplication.Controls.ResizableLabel();
+            this.labelMaxText = new ScadaApplication.Controls.ResizableLabel();
+            this.labelValue = new ScadaApplication.Controls.ResizableLabel();
+            this.trackBar = new ScadaApplication.Controls.ResizableTrackBar();
             this.slideGroupBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.trackBar)).BeginInit();
             this.SuspendLayout();

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ScadaApplication.Instruments;
 using OpcUtil;
 using System.Diagnostics;
-using ScadaApplication.Correction.Oscilloscope;
 
 namespace ScadaApplication.Controls
 {
@@ -130,8 +129,8 @@ namespace ScadaApplication.Controls
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnSwitch = new ScadaApplication.ResizableCheckBox();
-            this.labelTitle = new ScadaApplication.ResizableLabel();
+            this.btnSwitch = new ScadaApplication.Controls.ResizableCheckBox();
+            this.labelTitle = new ScadaApplication.Controls.ResizableLabel();
             this.SuspendLayout();
             // 
             // btnSwitch

@@ -103,7 +103,7 @@ namespace ScadaApplication.Controls
     }
 
     private void InitializeComponent() {
-      this.labelTitle = new ScadaApplication.ResizableLabel();
+      this.labelTitle = new ScadaApplication.Controls.ResizableLabel();
       labelTextValue = new ResizableLabel();
       btnButton = new ResizableButton();
       SuspendLayout();

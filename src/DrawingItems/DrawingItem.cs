@@ -199,7 +199,7 @@ namespace ScadaApplication.DrawingItems
 
         public override string ToString()
         {
-            return EnumLocalization.GetTranslatedText(drawingItem); 
+            return LabVolt.Settings.EnumLocalization.GetTranslatedText(drawingItem); 
         }
 
         /// <summary>

@@ -232,7 +232,7 @@ namespace ScadaApplication.Instruments
         /// Recurses so that nested children at any depth forward their mouse events to this item's
         /// drag handlers.
         /// </summary>
-        private void SubscribeToChildMouseEvents(Control control)
+        protected void SubscribeToChildMouseEvents(Control control)
         {
             foreach (Control c in control.Controls)
             {

@@ -17,7 +17,7 @@ namespace ScadaApplication.Instruments.AnalogOutput
             this.index = aoIndex;
 
             // Any index other than AnalogOutput1 selects AnalogOutput2.
-            if (index == AoIndex.AnalogOutput1)
+            if (index == AoIndex.Ao0)
                 instrument = Instruments.AnalogOutput1;
             else
                 instrument = Instruments.AnalogOutput2;

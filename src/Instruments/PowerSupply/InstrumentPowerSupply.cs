@@ -1,4 +1,3 @@
-using ScadaApplication.Resources.Scada;
 
 namespace ScadaApplication.Instruments.PowerSupply
 {
@@ -8,7 +7,7 @@ namespace ScadaApplication.Instruments.PowerSupply
         {
             // Selects which instrument this object represents; set before the functions list is
             // filled so the instrument identity is known from construction on.
-            instrument = Resources.Scada.Instruments.PowerSupply;
+            instrument = Instruments.PowerSupply;
 
             // Each mode the supply offers is added once, in a fixed order; the list order is the
             // order the modes are enumerated elsewhere, so inserting or moving an entry changes

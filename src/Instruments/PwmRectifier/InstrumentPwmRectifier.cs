@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using ScadaApplication.Resources.Translation;
-using ScadaApplication.Utility;
 using ScadaApplication.Instruments.PwmRectifier.Functions;
 
 namespace ScadaApplication.Instruments.PwmRectifier

@@ -1,6 +1,6 @@
 namespace ScadaApplication.Instruments.Synchroscope
 {
-    using RaltaLia.LVDacEms.LVEmsCommon;
+    using LabVolt.LVDacEms.LVEmsCommon;
     using ScadaApplication.Instruments.Synchroscope.Functions;
 
     /// <summary>
@@ -15,7 +15,7 @@ namespace ScadaApplication.Instruments.Synchroscope
         public InstrumentSynchroscope()
         {
             //Synchroscope instrument
-            this.instrument = RaltaLia.LVDacEms.LVEmsCommon.Instruments.Synchroscope; 
+            this.instrument = ScadaApplication.Instruments.Instruments.Synchroscope; 
 
             //Synchroscope function
             Function function = new SynchroscopeFunction();

@@ -1199,6 +1199,12 @@ namespace ScadaApplication.Resources.Translation {
             }
         }
         
+        internal static string PeakVoltage {
+            get {
+                return ResourceManager.GetString("PeakVoltage", resourceCulture);
+            }
+        }
+        
         internal static string PGen {
             get {
                 return ResourceManager.GetString("PGen", resourceCulture);

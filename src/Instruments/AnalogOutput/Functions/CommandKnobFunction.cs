@@ -9,7 +9,7 @@ namespace ScadaApplication.Instruments.AnalogOutput.Functions
     /// <summary>
     /// Summary description for CommandKnobFunction.
     /// </summary>
-    public class CommandKnobFunction : ScadaApplication.Function
+    public class CommandKnobFunction : Function
     {
         /// <summary>
         /// Stays at the enum default when the parameterless constructor is used, which also adds no

@@ -9,7 +9,7 @@ namespace ScadaApplication.Instruments.AnalogOutput.Functions
     /// <summary>
     /// Summary description for FunctionGeneratorFunction.
     /// </summary>
-    public class FunctionGeneratorFunction : ScadaApplication.Function
+    public class FunctionGeneratorFunction : Function
     {
         /// <summary>
         /// Stays at the enum default when the parameterless constructor is used, which also adds no

@@ -45,7 +45,7 @@ namespace ScadaApplication.Instruments.AnalogOutput.ScadaItems
         public override void Connect()
         {
             // Any index other than Index1 binds to the second analog output.
-            if (index == (int)(AoIndex.Index1))
+            if (index == (int)(AoIndex.Ao0))
             {
                 // The computer and its connection must be assigned before Connect. The cast throws
                 // InvalidCastException if OpcApp is not a DataApp.

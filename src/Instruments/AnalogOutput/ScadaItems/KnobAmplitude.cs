@@ -53,7 +53,7 @@ namespace ScadaApplication.Instruments.AnalogOutput.ScadaItems
             MaxText = "";
             ZeroText = "";
             MinText = "";
-            InputType = Controls.ScadaInput.InputTypeEnum.Knob;
+            InputType = InputTypeEnum.Knob;
         }
 
         /// <summary>

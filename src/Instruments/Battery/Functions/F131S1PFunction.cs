@@ -1,4 +1,4 @@
-using LVEmsCommon = RaltaLia.LVDacEms.LVEmsCommon;
+using LVEmsCommon = LabVolt.LVDacEms.LVEmsCommon;
 using Bat = ScadaApplication.Instruments.Battery.ScadaItems;
 using ScadaApplication.Resources.Translation;
 

@@ -51,7 +51,7 @@ namespace ScadaApplication.Instruments.Battery.ScadaItems
         {
             // The configuration is set before the base initialization runs, so that the base
             // already sees this panel's cell layout.
-            function = LVEmsBatteryModule.BatteryConfiguration.p1S13;
+            function = LVEmsBatteryModule.BatteryConfiguration.BATTERY_MODULE_CONFIG_1_SERIES_1_PARALLEL;
             base.InitializeControls();
             // Titles come from the translation strings and replace the fixed text set in
             // InitializeComponent, because the constructor calls this method after it.

@@ -51,7 +51,7 @@ namespace ScadaApplication.Instruments.Battery.ScadaItems
         {
             // The configuration is set first because the base initialization that follows depends
             // on it.
-            function = LVEmsBatteryModule.BatteryConfiguration.p3S13;
+            function = LVEmsBatteryModule.BatteryConfiguration.BATTERY_MODULE_CONFIG_1_SERIES_3_PARALLEL;
             base.InitializeControls();
             // The translated titles replace the designer text, including the meter captions set in
             // InitializeComponent.

@@ -50,7 +50,7 @@ namespace ScadaApplication.Instruments.Battery.ScadaItems
         {
             // The configuration is set before the base initialization so that the base works with
             // the 26-cell layout.
-            function = LVEmsBatteryModule.BatteryConfiguration.p3S26;
+            function = LVEmsBatteryModule.BatteryConfiguration.BATTERY_MODULE_CONFIG_2_SERIES_3_PARALLEL;
             base.InitializeControls();
             // These translated titles run after InitializeComponent and override the English
             // designer text.

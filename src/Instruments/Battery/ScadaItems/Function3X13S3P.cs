@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using ScadaApplication.Resources.Translation;
 using OpcUtil;
 using OpcUtil.LVDacEms;
-using LVEmsCommon = RaltaLia.LVDacEms.LVEmsCommon;
+using LVEmsCommon = LabVolt.LVDacEms.LVEmsCommon;
 
 namespace ScadaApplication.Instruments.Battery.ScadaItems
 {

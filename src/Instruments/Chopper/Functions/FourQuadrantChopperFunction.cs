@@ -12,7 +12,7 @@ namespace ScadaApplication.Instruments.Chopper.Functions
     {
         public FourQuadrantChopperFunction()
         {
-            function = LVEmsChopper.FunctionType.CHOPPERS;
+            function = LVEmsChopper.FunctionType.FOUR_QUADRANT;
 
             ScadaItem scadaItem = new FunctionFourQuadrantChopper();
             // Only the combined panel gets a title here; the other items keep their own.

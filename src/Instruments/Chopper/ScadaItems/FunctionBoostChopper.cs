@@ -61,7 +61,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         {
             // The mode type is assigned first, so it is already in place when
             // base.InitializeControls runs.
-            function = LVEmsChopper.FunctionType.BoostChopper;
+            function = LVEmsChopper.FunctionType.BOOST_CHOPPER;
 
             // Titles are set after the base call, so the values set below are the ones that
             // remain.

@@ -59,7 +59,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         {
             // The mode type is assigned before the base call, so it is already in place when
             // base.InitializeControls runs.
-            function = LVEmsChopper.FunctionType.BoostChopperFeedback;
+            function = LVEmsChopper.FunctionType.BOOST_CHOPPER_FEEDBACK;
 
             // Titles set after this call are the ones that remain.
             base.InitializeControls();

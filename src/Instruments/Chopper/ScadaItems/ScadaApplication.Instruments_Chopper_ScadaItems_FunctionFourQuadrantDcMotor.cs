@@ -57,7 +57,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         public override void InitializeControls()
         {
             // Sets specific items
-            function = LabVolt.LVDacEms.LVEmsCommon.LVEmsChopper.FunctionType.FourQuadrantDcMotor;
+            function = LabVolt.LVDacEms.LVEmsCommon.LVEmsChopper.FunctionType.FOUR_QUADRANT_DC_MACHINE;
 
             // Then calls base InitializeControls();
             base.InitializeControls();

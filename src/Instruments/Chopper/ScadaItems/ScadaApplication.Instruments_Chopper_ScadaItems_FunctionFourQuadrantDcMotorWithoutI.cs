@@ -50,7 +50,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         public override void InitializeControls()
         {
             // Sets specific items
-            function = LabVolt.LVDacEms.LVEmsCommon.LVEmsChopper.FunctionType.FourQuadrantDcMotorWithoutI;
+            function = LabVolt.LVDacEms.LVEmsCommon.LVEmsChopper.FunctionType.FOUR_QUADRANT_DC_MACHINE_WITHOUT_I;
 
             // Then calls base InitializeControls();
             base.InitializeControls();

@@ -42,7 +42,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         public override void InitializeControls()
         {
             // Sets specific items
-            function = LabVolt.LVDacEms.LVEmsCommon.LVEmsChopper.FunctionType.ElectricallyInsulatedDcToDcConverter;
+            function = LabVolt.LVDacEms.LVEmsCommon.LVEmsChopper.FunctionType.INSULATED_DC_DC_CONVERTER;
 
             // Then calls base InitializeControls();
             base.InitializeControls();

@@ -48,7 +48,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         public override void InitializeControls()
         {
             // Sets specific items
-            function = LabVolt.LVDacEms.LVEmsCommon.LVEmsChopper.FunctionType.SinglePhaseHalfBridge;
+            function = LabVolt.LVDacEms.LVEmsCommon.LVEmsChopper.FunctionType.SINGLE_PHASE_HALF_BRIDGE;
 
             // Then calls base InitializeControls();
             base.InitializeControls();

@@ -47,7 +47,7 @@ namespace ScadaApplication.Instruments.Dfig.ScadaItems
 		public override void InitializeControls()
 		{
       // The function is set before the base initialization, which may depend on it.
-      function = LVEmsDfig.FunctionType.Manual;
+      function = LVEmsDfig.FunctionType.VectorControl;
       
 			base.InitializeControls();
 			

@@ -39,7 +39,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
             this.switchStartStop.ActualLocation = new System.Drawing.Point(0, 0);
             this.switchStartStop.BooleanItem = true;
             this.switchStartStop.Computer = null;
-            this.switchStartStop.Id = ((uint)(513059u));
+            this.switchStartStop.Id = 513059;
             this.switchStartStop.Index = 0;
             this.switchStartStop.InitLocation = new System.Drawing.Point(0, 0);
             this.switchStartStop.InitSize = new System.Drawing.Size(0, 0);
@@ -55,7 +55,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
             this.meterSpeed.ActualLocation = new System.Drawing.Point(0, 0);
             this.meterSpeed.BooleanItem = false;
             this.meterSpeed.Computer = null;
-            this.meterSpeed.Id = ((uint)(513059u));
+            this.meterSpeed.Id = 513059;
             this.meterSpeed.Index = 0;
             this.meterSpeed.InitLocation = new System.Drawing.Point(0, 0);
             this.meterSpeed.InitSize = new System.Drawing.Size(0, 0);
@@ -71,7 +71,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
             this.meterTorque.ActualLocation = new System.Drawing.Point(0, 0);
             this.meterTorque.BooleanItem = false;
             this.meterTorque.Computer = null;
-            this.meterTorque.Id = ((uint)(513059u));
+            this.meterTorque.Id = 513059;
             this.meterTorque.Index = 0;
             this.meterTorque.InitLocation = new System.Drawing.Point(0, 0);
             this.meterTorque.InitSize = new System.Drawing.Size(0, 0);
@@ -87,7 +87,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
             this.meterPower.ActualLocation = new System.Drawing.Point(0, 0);
             this.meterPower.BooleanItem = false;
             this.meterPower.Computer = null;
-            this.meterPower.Id = ((uint)(513059u));
+            this.meterPower.Id = 513059;
             this.meterPower.Index = 0;
             this.meterPower.InitLocation = new System.Drawing.Point(0, 0);
             this.meterPower.InitSize = new System.Drawing.Size(0, 0);
@@ -103,7 +103,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
             this.meterEnergy.ActualLocation = new System.Drawing.Point(0, 0);
             this.meterEnergy.BooleanItem = false;
             this.meterEnergy.Computer = null;
-            this.meterEnergy.Id = ((uint)(513059u));
+            this.meterEnergy.Id = 513059;
             this.meterEnergy.Index = 0;
             this.meterEnergy.InitLocation = new System.Drawing.Point(0, 0);
             this.meterEnergy.InitSize = new System.Drawing.Size(0, 0);
@@ -134,7 +134,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
             this.sliderFuelRackPosition.ActualLocation = new System.Drawing.Point(0, 0);
             this.sliderFuelRackPosition.BooleanItem = false;
             this.sliderFuelRackPosition.Computer = null;
-            this.sliderFuelRackPosition.Id = ((uint)(349439u));
+            this.sliderFuelRackPosition.Id = 349439;
             this.sliderFuelRackPosition.Index = 0;
             this.sliderFuelRackPosition.InitLocation = new System.Drawing.Point(0, 0);
             this.sliderFuelRackPosition.InitSize = new System.Drawing.Size(0, 0);

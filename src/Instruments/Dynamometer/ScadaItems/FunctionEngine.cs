@@ -1,6 +1,6 @@
 using OpcUtil.LVDacEms;
 using LabVolt.LVDacEms.LVEmsCommon;
-using LabVolt.LVDacEms.LVEmsCommon.LVEms8960;
+using static LabVolt.LVDacEms.LVEmsCommon.LVEms8960;
 using LabVolt.Settings;
 using ScadaApplication.Resources.Translation;
 

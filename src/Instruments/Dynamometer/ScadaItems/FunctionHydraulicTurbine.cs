@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using LabVolt.LVDacEms.LVEmsCommon.LVEms8960;
+using static LabVolt.LVDacEms.LVEmsCommon.LVEms8960;
 using OpcUtil.LVDacEms;
-
-using ScadaApplication.Forms;
 using ScadaApplication.Resources.Translation;
 
 namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
@@ -51,7 +49,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
         {
             // Assigned before the base call so the load type is already set when the base setup
             // runs.
-            function = LoadType.HydraulicID;
+            function = LoadType.HydraulicTurbine;
             base.InitializeControls();
             sliderVaneSpeed.InitDimForVane();
             sliderVaneSpeed.Title = Strings.VaneSpeed;
@@ -60,7 +58,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
             sliderVaneSpeed.MinText = Strings.CloseVane;
             // Overrides the designer value of false, which made the slider stay where it was left.
             sliderVaneSpeed.ZeroReturn = true;
-            meterVaneOpening.Title = Strings.VaneSpeed;
+            meterVaneOpening.Title = Strings.VaneOpening;
 
             meterSpeed.Title = Strings.Speed;
             meterTorque.Title = Strings.Torque;

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using LabVolt.LVDacEms.LVEmsCommon.LVEms8960;
+using static LabVolt.LVDacEms.LVEmsCommon.LVEms8960;
 using OpcUtil.LVDacEms;
-
-using ScadaApplication.Forms;
 using ScadaApplication.Resources.Translation;
 
 namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
@@ -51,7 +49,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
         {
             // Assigned before the base call so the load type is already set when the base setup
             // runs.
-            function = LoadType.WindID;
+            function = LoadType.WindTurbine;
             base.InitializeControls();
             sliderWindSpeed.Title = Strings.WindSpeed;
             // Blank strings replace the designer placeholder labels, so no end or zero marks are

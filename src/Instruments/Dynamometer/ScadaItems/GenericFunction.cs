@@ -3,8 +3,7 @@ using System.Windows.Forms;
 
 using OpcUtil.LVDacEms;
 
-using LabVolt.LVDacEms.LVEmsCommon.LVEms8960;
-using ScadaApplication.Forms;
+using static LabVolt.LVDacEms.LVEmsCommon.LVEms8960;
 using ScadaApplication.Resources.Translation;
 
 

@@ -1,6 +1,5 @@
 using ScadaApplication.Controls;
 using ScadaApplication.Resources.Translation;
-using ScadaApplication.Util;
 
 namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
 {

@@ -1,6 +1,5 @@
 using ScadaApplication.Controls;
 using ScadaApplication.Resources.Translation;
-using ScadaApplication.Util;
 using System.Windows.Forms;
 
 namespace ScadaApplication.Instruments.Dynamometer.ScadaItems

@@ -2,9 +2,7 @@ using LabVolt.LVDacEms.LVEmsCommon;
 using LabVolt.Windows.Forms;
 using OpcUtil.LVDacEms;
 using ScadaApplication.Controls;
-using ScadaApplication.Helpers;
 using ScadaApplication.Resources.Translation;
-using ScadaApplication.Widgets;
 using System.Windows.Forms;
 
 namespace ScadaApplication.Instruments.Dynamometer.ScadaItems

@@ -74,7 +74,7 @@ namespace ScadaApplication.Instruments.Generator.ScadaItems
         public override void InitializeControls()
         {
             // The function type is assigned before the base initialization is called.
-            function = LabVolt.LVDacEms.LVEmsCommon.LVEmsGeneratorCtrl.FunctionType.HydGenBalancedInfiniteBus;
+            function = LabVolt.LVDacEms.LVEmsCommon.LVEmsGeneratorCtrl.FunctionType.BalancedInfiniteBus;
 
             base.InitializeControls();
 

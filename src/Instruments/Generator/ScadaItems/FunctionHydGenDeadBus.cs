@@ -1,5 +1,5 @@
 using OpcUtil.LVDacEms;
-using RaltaLia.LVDacEms.LVEmsCommon;
+using LabVolt.LVDacEms.LVEmsCommon;
 
 namespace ScadaApplication.Instruments.Generator.ScadaItems;
 
@@ -91,7 +91,7 @@ public class FunctionHydGenDeadBus : ScadaItem
     {
         // The function id is set before base.InitializeControls runs, so the base class setup sees
         // this panel's function type rather than an unset value.
-        function = LVEmsGeneratorCtrl.FunctionType.FUNC_HYDGEN_DEAD_BUS;
+        function = LVEmsGeneratorCtrl.FunctionType.DeadBus;
         // Initialize base class controls.
         base.InitializeControls();
 

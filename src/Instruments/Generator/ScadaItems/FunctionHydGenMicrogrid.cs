@@ -1,6 +1,5 @@
 using System.Windows.Forms;
-using RaltaLia.LVDacEms.LVEmsCommon;
-using RaltaLia.Settings;
+using LabVolt.LVDacEms.LVEmsCommon;
 using OpcUtil;
 using OpcUtil.LVDacEms;
 
@@ -70,7 +69,7 @@ namespace ScadaApplication.Instruments.Generator.ScadaItems
         public override void InitializeControls()
         {
             //Set the corresponding META function
-            function = LVEmsGeneratorCtrl.FunctionType.HYDGEN_MICROGRID;
+            function = LVEmsGeneratorCtrl.FunctionType.Microgrid;
             // The function type is assigned before this base call, so the shared setup runs with
             // it already set.
             base.InitializeControls();

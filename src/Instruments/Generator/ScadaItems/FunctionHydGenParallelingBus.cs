@@ -4,7 +4,7 @@ using ScadaApplication.Resources.Translation;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using static RaltaLia.LVDacEms.LVEmsCommon.LVEmsGeneratorCtrl;
+using static LabVolt.LVDacEms.LVEmsCommon.LVEmsGeneratorCtrl;
 
 namespace ScadaApplication.Instruments.Generator.ScadaItems
 {
@@ -69,7 +69,7 @@ namespace ScadaApplication.Instruments.Generator.ScadaItems
         {
             // Assigned before the base call so the base runs with this panel's function type
             // already set.
-            function = FunctionType.GEN_FUNC_PARALLECLING_BUS;
+            function = FunctionType.ParallelingBus;
             base.InitializeControls();
             // These translated titles overwrite the designer literals, because this runs after
             // InitializeComponent.

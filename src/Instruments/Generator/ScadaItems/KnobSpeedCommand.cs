@@ -1,8 +1,6 @@
-using RaltaLia.LVDacEms.Localization;
 using OpcUtil;
 using OpcUtil.LVDacEms;
 using ScadaApplication.Controls;
-using ScadaApplication.Tools;
 using ScadaApplication.Resources.Translation;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,4 +1,4 @@
-using RaltaLia.LVDacEms.LVEmsCommon;
+using LabVolt.LVDacEms.LVEmsCommon;
 using ScadaApplication.Instruments.HomeEnergy.ScadaItems;
 using ScadaApplication.Resources.Translation;
 

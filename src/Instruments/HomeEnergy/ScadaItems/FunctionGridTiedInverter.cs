@@ -1,4 +1,4 @@
-using RaltaLia.LVDacEms.LVEmsCommon;
+using LabVolt.LVDacEms.LVEmsCommon;
 using OpcUtil.LVDacEms;
 using ScadaApplication.Controls;
 using ScadaApplication.Instruments.HomeEnergy.Functions;

@@ -1,4 +1,4 @@
-using RaltaLia.LVDacEms.LVEmsCommon;
+using LabVolt.LVDacEms.LVEmsCommon;
 using OpcUtil.LVDacEms;
 using ScadaApplication.Controls;
 using ScadaApplication.Instruments.HomeEnergy.Functions;
@@ -50,7 +50,7 @@ namespace ScadaApplication.Instruments.HomeEnergy.ScadaItems
         public override void InitializeControls()
         {
             // Must be set before base.InitializeControls, which reads the function type.
-            function = LVEmsHomeEnergy.FunctionType.SolarWindPowerInverterHFTransformer;
+            function = LVEmsHomeEnergy.FunctionType.SolarWindPowerInverterHF;
             base.InitializeControls();
 
             // Runs after InitializeComponent so localized titles win over the designer captions,

@@ -1,4 +1,4 @@
-using RaltaLia.LVDacEms.LVEmsCommon;
+using LabVolt.LVDacEms.LVEmsCommon;
 using ScadaApplication.Instruments.Hvdc.ScadaItems;
 using ScadaApplication.Resources.Translation;
 

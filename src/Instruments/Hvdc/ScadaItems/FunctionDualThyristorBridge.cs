@@ -4,7 +4,7 @@ using ScadaApplication.Resources.Translation;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using RaltaLia.LVDacEms.LVEmsCommon;
+using LabVolt.LVDacEms.LVEmsCommon;
 
 namespace ScadaApplication.Instruments.Hvdc.ScadaItems
 {

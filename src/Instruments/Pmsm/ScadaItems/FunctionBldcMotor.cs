@@ -53,7 +53,7 @@ namespace ScadaApplication.Instruments.Pmsm.ScadaItems
         {
             // This is set before the base call, so it is already in place when base initialisation
             // runs.
-            function = LVEmsPmsm.FunctionType.BLDCMotor;
+            function = LVEmsPmsm.FunctionType.BldcMotor;
             base.InitializeControls();
 
             // Initialize knob

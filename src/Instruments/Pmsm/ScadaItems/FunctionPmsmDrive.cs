@@ -62,7 +62,7 @@ namespace ScadaApplication.Instruments.Pmsm.ScadaItems
         public override void InitializeControls()
         {
             // The function type is set before base initialisation runs.
-            function = LVEmsPmsm.FunctionType.PMSMDrive;
+            function = LVEmsPmsm.FunctionType.PmsmDrive;
             base.InitializeControls();
 
             // Initialize knobs

@@ -51,7 +51,7 @@ namespace ScadaApplication.Instruments.Pmsm.ScadaItems
         public override void InitializeControls()
         {
             // This is set ahead of the base call so it is in place during base initialisation.
-            function = LVEmsPmsm.FunctionType.Pmsm3Ph6Step120DegModulationInverter;
+            function = LVEmsPmsm.FunctionType.ThreePhase6StepModulationInverter;
             base.InitializeControls();
 
             // Initialize knob

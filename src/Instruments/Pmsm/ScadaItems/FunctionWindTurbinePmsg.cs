@@ -58,7 +58,7 @@ namespace ScadaApplication.Instruments.Pmsm.ScadaItems
         public override void InitializeControls()
         {
             // The function type is set before base initialisation runs.
-            function = LVEmsPmsm.FunctionType.WindTurbinePmSg;
+            function = LVEmsPmsm.FunctionType.Pmsg;
             base.InitializeControls();
 
             // Initialize knob

@@ -1,4 +1,4 @@
-using LabVolt.LVDacEms.LVEmsCommon.LVEms8960;
+using static LabVolt.LVDacEms.LVEmsCommon.LVEms8960;
 using ScadaApplication.Instruments.PowerSupply.ScadaItems;
 using ScadaApplication.Resources.Translation;
 

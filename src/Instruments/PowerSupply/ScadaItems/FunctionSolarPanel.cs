@@ -1,4 +1,3 @@
-using ScadaApplication.Resources.Scada;
 using ScadaApplication.Controls;
 using OpcUtil.LVDacEms;
 

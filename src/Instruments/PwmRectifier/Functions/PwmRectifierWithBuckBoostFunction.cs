@@ -1,5 +1,5 @@
 using ScadaApplication.Resources.Translation;
-using LabVolt.LVDacEms.LVEmsCommon.LVEmsPwmRectifier;
+using static LabVolt.LVDacEms.LVEmsCommon.LVEmsPwmRectifier;
 
 namespace ScadaApplication.Instruments.PwmRectifier.Functions
 {

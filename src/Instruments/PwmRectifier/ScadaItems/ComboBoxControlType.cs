@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using ScadaApplication.Services;
-using ScadaApplication.Utility;
 using ScadaApplication.Resources.Translation;
 using ScadaApplication.Controls;
 using OpcUtil.LVDacEms;

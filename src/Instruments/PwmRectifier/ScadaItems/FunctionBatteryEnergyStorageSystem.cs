@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using ScadaApplication.Resources.Translation;
-using ScadaApplication.Utility;
-using ScadaApplication.Services;
 using ScadaApplication.Controls;
 using OpcUtil.LVDacEms;
 
@@ -121,7 +119,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
 			this.comboBoxControlType.InitLocation = new System.Drawing.Point(0, 0);
 			this.comboBoxControlType.InitSize = new System.Drawing.Size(0, 0);
 			this.comboBoxControlType.Location = new System.Drawing.Point(135, 110);
-			this.comboBoxControlType.Mode = ScadaApplication.Utility.ModeEnum.Start;
+			this.comboBoxControlType.Mode = ScadaApplication.ModeEnum.Start;
 			this.comboBoxControlType.Name = "comboBoxControlType";
 			this.comboBoxControlType.Size = new System.Drawing.Size(107, 76);
 			this.comboBoxControlType.TabIndex = 14;
@@ -138,7 +136,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
 			this.inputBoxNominalFreq.InitLocation = new System.Drawing.Point(0, 0);
 			this.inputBoxNominalFreq.InitSize = new System.Drawing.Size(0, 0);
 			this.inputBoxNominalFreq.Location = new System.Drawing.Point(248, 110);
-			this.inputBoxNominalFreq.Mode = ScadaApplication.Utility.ModeEnum.Start;
+			this.inputBoxNominalFreq.Mode = ScadaApplication.ModeEnum.Start;
 			this.inputBoxNominalFreq.Name = "inputBoxNominalFreq";
 			this.inputBoxNominalFreq.Size = new System.Drawing.Size(107, 76);
 			this.inputBoxNominalFreq.TabIndex = 13;
@@ -155,7 +153,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
 			this.inputBoxRefVoltage.InitLocation = new System.Drawing.Point(0, 0);
 			this.inputBoxRefVoltage.InitSize = new System.Drawing.Size(0, 0);
 			this.inputBoxRefVoltage.Location = new System.Drawing.Point(361, 110);
-			this.inputBoxRefVoltage.Mode = ScadaApplication.Utility.ModeEnum.Start;
+			this.inputBoxRefVoltage.Mode = ScadaApplication.ModeEnum.Start;
 			this.inputBoxRefVoltage.Name = "inputBoxRefVoltage";
 			this.inputBoxRefVoltage.Size = new System.Drawing.Size(107, 76);
 			this.inputBoxRefVoltage.TabIndex = 12;
@@ -172,7 +170,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
 			this.inputBoxRefVoltageRamp.InitLocation = new System.Drawing.Point(0, 0);
 			this.inputBoxRefVoltageRamp.InitSize = new System.Drawing.Size(0, 0);
 			this.inputBoxRefVoltageRamp.Location = new System.Drawing.Point(474, 110);
-			this.inputBoxRefVoltageRamp.Mode = ScadaApplication.Utility.ModeEnum.Start;
+			this.inputBoxRefVoltageRamp.Mode = ScadaApplication.ModeEnum.Start;
 			this.inputBoxRefVoltageRamp.Name = "inputBoxRefVoltageRamp";
 			this.inputBoxRefVoltageRamp.Size = new System.Drawing.Size(107, 76);
 			this.inputBoxRefVoltageRamp.TabIndex = 11;
@@ -189,7 +187,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
 			this.inputBoxRefActivePower.InitLocation = new System.Drawing.Point(0, 0);
 			this.inputBoxRefActivePower.InitSize = new System.Drawing.Size(0, 0);
 			this.inputBoxRefActivePower.Location = new System.Drawing.Point(587, 110);
-			this.inputBoxRefActivePower.Mode = ScadaApplication.Utility.ModeEnum.Start;
+			this.inputBoxRefActivePower.Mode = ScadaApplication.ModeEnum.Start;
 			this.inputBoxRefActivePower.Name = "inputBoxRefActivePower";
 			this.inputBoxRefActivePower.Size = new System.Drawing.Size(107, 76);
 			this.inputBoxRefActivePower.TabIndex = 10;
@@ -206,7 +204,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
 			this.inputBoxRefReactivePower.InitLocation = new System.Drawing.Point(0, 0);
 			this.inputBoxRefReactivePower.InitSize = new System.Drawing.Size(0, 0);
 			this.inputBoxRefReactivePower.Location = new System.Drawing.Point(700, 110);
-			this.inputBoxRefReactivePower.Mode = ScadaApplication.Utility.ModeEnum.Start;
+			this.inputBoxRefReactivePower.Mode = ScadaApplication.ModeEnum.Start;
 			this.inputBoxRefReactivePower.Name = "inputBoxRefReactivePower";
 			this.inputBoxRefReactivePower.Size = new System.Drawing.Size(107, 76);
 			this.inputBoxRefReactivePower.TabIndex = 9;
@@ -223,7 +221,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
 			this.meterReactivePower.InitLocation = new System.Drawing.Point(0, 0);
 			this.meterReactivePower.InitSize = new System.Drawing.Size(0, 0);
 			this.meterReactivePower.Location = new System.Drawing.Point(700, 31);
-			this.meterReactivePower.Mode = ScadaApplication.Utility.ModeEnum.Start;
+			this.meterReactivePower.Mode = ScadaApplication.ModeEnum.Start;
 			this.meterReactivePower.Name = "meterReactivePower";
 			this.meterReactivePower.Size = new System.Drawing.Size(107, 76);
 			this.meterReactivePower.TabIndex = 8;
@@ -240,7 +238,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
 			this.meterActivePower.InitLocation = new System.Drawing.Point(0, 0);
 			this.meterActivePower.InitSize = new System.Drawing.Size(0, 0);
 			this.meterActivePower.Location = new System.Drawing.Point(587, 31);
-			this.meterActivePower.Mode = ScadaApplication.Utility.ModeEnum.Start;
+			this.meterActivePower.Mode = ScadaApplication.ModeEnum.Start;
 			this.meterActivePower.Name = "meterActivePower";
 			this.meterActivePower.Size = new System.Drawing.Size(107, 76);
 			this.meterActivePower.TabIndex = 7;
@@ -257,7 +255,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
 			this.meterDCBusVoltage.InitLocation = new System.Drawing.Point(0, 0);
 			this.meterDCBusVoltage.InitSize = new System.Drawing.Size(0, 0);
 			this.meterDCBusVoltage.Location = new System.Drawing.Point(474, 31);
-			this.meterDCBusVoltage.Mode = ScadaApplication.Utility.ModeEnum.Start;
+			this.meterDCBusVoltage.Mode = ScadaApplication.ModeEnum.Start;
 			this.meterDCBusVoltage.Name = "meterDCBusVoltage";
 			this.meterDCBusVoltage.Size = new System.Drawing.Size(107, 76);
 			this.meterDCBusVoltage.TabIndex = 6;
@@ -274,7 +272,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
 			this.meterBatteryPower.InitLocation = new System.Drawing.Point(0, 0);
 			this.meterBatteryPower.InitSize = new System.Drawing.Size(0, 0);
 			this.meterBatteryPower.Location = new System.Drawing.Point(361, 31);
-			this.meterBatteryPower.Mode = ScadaApplication.Utility.ModeEnum.Start;
+			this.meterBatteryPower.Mode = ScadaApplication.ModeEnum.Start;
 			this.meterBatteryPower.Name = "meterBatteryPower";
 			this.meterBatteryPower.Size = new System.Drawing.Size(107, 76);
 			this.meterBatteryPower.TabIndex = 5;
@@ -291,7 +289,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
 			this.meterBatteryCurrent.InitLocation = new System.Drawing.Point(0, 0);
 			this.meterBatteryCurrent.InitSize = new System.Drawing.Size(0, 0);
 			this.meterBatteryCurrent.Location = new System.Drawing.Point(248, 31);
-			this.meterBatteryCurrent.Mode = ScadaApplication.Utility.ModeEnum.Start;
+			this.meterBatteryCurrent.Mode = ScadaApplication.ModeEnum.Start;
 			this.meterBatteryCurrent.Name = "meterBatteryCurrent";
 			this.meterBatteryCurrent.Size = new System.Drawing.Size(107, 76);
 			this.meterBatteryCurrent.TabIndex = 4;
@@ -308,7 +306,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
 			this.meterBatteryVoltage.InitLocation = new System.Drawing.Point(0, 0);
 			this.meterBatteryVoltage.InitSize = new System.Drawing.Size(0, 0);
 			this.meterBatteryVoltage.Location = new System.Drawing.Point(135, 31);
-			this.meterBatteryVoltage.Mode = ScadaApplication.Utility.ModeEnum.Start;
+			this.meterBatteryVoltage.Mode = ScadaApplication.ModeEnum.Start;
 			this.meterBatteryVoltage.Name = "meterBatteryVoltage";
 			this.meterBatteryVoltage.Size = new System.Drawing.Size(107, 76);
 			this.meterBatteryVoltage.TabIndex = 3;
@@ -325,7 +323,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
 			this.switchStartStop.InitLocation = new System.Drawing.Point(0, 0);
 			this.switchStartStop.InitSize = new System.Drawing.Size(0, 0);
 			this.switchStartStop.Location = new System.Drawing.Point(17, 31);
-			this.switchStartStop.Mode = ScadaApplication.Utility.ModeEnum.Start;
+			this.switchStartStop.Mode = ScadaApplication.ModeEnum.Start;
 			this.switchStartStop.Name = "switchStartStop";
 			this.switchStartStop.Size = new System.Drawing.Size(112, 91);
 			this.switchStartStop.TabIndex = 2;

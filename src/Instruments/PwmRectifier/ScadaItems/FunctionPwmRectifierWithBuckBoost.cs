@@ -1,10 +1,8 @@
 using ScadaApplication.Resources.Translation;
 using System.Windows.Forms;
 using OpcUtil.LVDacEms;
-using ScadaApplication.Shared;
-using LabVolt.LVDacEms.LVEmsCommon.LVEmsPwmRectifier;
+using static LabVolt.LVDacEms.LVEmsCommon.LVEmsPwmRectifier;
 using LabVolt.Settings;
-using ScadaApplication.Connection;
 using LabVolt.LVDacEms.LVEmsCommon;
 
 namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems

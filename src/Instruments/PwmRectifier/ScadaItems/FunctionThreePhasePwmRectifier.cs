@@ -1,8 +1,6 @@
 using ScadaApplication.Resources.Translation;
 using System.Windows.Forms;
-using ScadaApplication.Shared;
-using LabVolt.LVDacEms.LVEmsCommon.LVEmsPwmRectifier;
-using ScadaApplication.Connection;
+using static LabVolt.LVDacEms.LVEmsCommon.LVEmsPwmRectifier;
 using LabVolt.Settings;
 using OpcUtil.LVDacEms;
 using LabVolt.LVDacEms.LVEmsCommon;

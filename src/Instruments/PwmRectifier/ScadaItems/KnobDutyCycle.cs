@@ -2,10 +2,9 @@ using ScadaApplication.Controls;
 using ScadaApplication.Resources.Translation;
 using System.Windows.Forms;
 using OpcUtil.LVDacEms;
-using LabVolt.LVDacEms.LVEmsCommon.LVEmsPwmRectifier;
+using static LabVolt.LVDacEms.LVEmsCommon.LVEmsPwmRectifier;
 using LabVolt.LVDacEms.LVEmsCommon;
 using OpcUtil;
-using ScadaApplication.Shared;
 
 namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
 {

@@ -1,9 +1,7 @@
 namespace ScadaApplication.Instruments.Statcom.Functions
 {
-    using RaltaLia.LVDacEms.LVEmsCommon;
-    using RaltaLia.Settings;
+    using LabVolt.LVDacEms.LVEmsCommon;
     using ScadaApplication.Instruments.Statcom.ScadaItems;
-    using ScadaApplication.Instruments.Statcom.Simulations;
 
     /// <summary>
     /// Same layout as voltage mode, with the AutomaticReactiveCurrent mode and a plant reactive
@@ -14,7 +12,7 @@ namespace ScadaApplication.Instruments.Statcom.Functions
         public AutomaticReactivePowerControlFunction()
         {
             //Statcom function
-            this.function = LVEmsStatCom.CtrlMode.AutomaticReactiveCurrent;
+            this.function = LVEmsStatCom.CtrlMode.AutomaticReactivePowerControl;
 
             //Add all items in function
             FunctionAutomaticReactivePowerControl statcomAddedWithAllItems = new FunctionAutomaticReactivePowerControl();

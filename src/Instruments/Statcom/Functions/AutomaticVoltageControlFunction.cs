@@ -1,9 +1,7 @@
 namespace ScadaApplication.Instruments.Statcom.Functions
 {
-    using RaltaLia.LVDacEms.LVEmsCommon;
-    using RaltaLia.Settings;
+    using LabVolt.LVDacEms.LVEmsCommon;
     using ScadaApplication.Instruments.Statcom.ScadaItems;
-    using ScadaApplication.Instruments.Statcom.Simulations;
 
     /// <summary>
     /// Lists the items offered in automatic voltage mode: the full panel first, then each control

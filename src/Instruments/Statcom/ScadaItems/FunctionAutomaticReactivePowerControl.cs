@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using OpcUtil.LVDacEms;
 using ScadaApplication.Controls;
-using RaltaLia.LVDacEms.LVEmsCommon;
+using LabVolt.LVDacEms.LVEmsCommon;
 using ScadaApplication.Resources.Translation;
 
 namespace ScadaApplication.Instruments.Statcom.ScadaItems

@@ -1,6 +1,6 @@
 namespace ScadaApplication.Instruments.Statcom.ScadaItems
 {
-    using RaltaLia.LVDacEms.LVEmsCommon;
+    using LabVolt.LVDacEms.LVEmsCommon;
     using OpcUtil.LVDacEms;
     using System.ComponentModel;
     using System.Windows.Forms;

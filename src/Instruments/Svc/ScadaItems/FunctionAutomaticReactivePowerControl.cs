@@ -51,7 +51,7 @@ namespace ScadaApplication.Instruments.Svc.ScadaItems
         public override void InitializeControls()
         {
             // Set before the base call so the base runs with this control mode already assigned.
-            function = LVEmsSvc.CtrlModeSVC.AutomaticReactivePower;
+            function = LVEmsSvc.CtrlModeSVC.AutomaticReactivePowerControl;
             base.InitializeControls();
 
             meterFiringAngle.Title = Strings.FiringAngle;

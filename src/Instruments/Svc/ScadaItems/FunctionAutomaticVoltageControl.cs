@@ -53,7 +53,7 @@ namespace ScadaApplication.Instruments.Svc.ScadaItems
         {
             // Set before the base call so the base runs with the voltage control mode already
             // assigned.
-            function = LVEmsSvc.CtrlModeSVC.AutomaticVoltage;
+            function = LVEmsSvc.CtrlModeSVC.AutomaticVoltageControl;
             base.InitializeControls();
 
             // This knob gets the line-voltage title, while the thyristor feedback panel titles its

@@ -81,7 +81,7 @@ namespace ScadaApplication.Instruments.Svc.ScadaItems
         {
             // The mode is assigned before base.InitializeControls so it is already in place when
             // the base runs.
-            this.function = RaltaLia.LVDacEms.LVEmsCommon.LVEmsSvc.CtrlModeSVC.Manual;
+            this.function = LabVolt.LVDacEms.LVEmsCommon.LVEmsSvc.CtrlModeSVC.Manual;
 
             base.InitializeControls();
 

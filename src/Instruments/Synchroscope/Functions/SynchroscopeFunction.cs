@@ -1,4 +1,3 @@
-using ScadaApplication.Services;
 using ScadaApplication.Controls;
 using System.Windows.Forms;
 using ScadaApplication.Resources.Translation;

@@ -92,7 +92,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.meterPhase.MinAngle = -180F;
             this.meterPhase.MinText = "Slow";
             this.meterPhase.MinValue = 0F;
-            this.meterPhase.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.meterPhase.Mode = ScadaApplication.ModeEnum.Start;
             this.meterPhase.Name = "meterPhase";
             this.meterPhase.Radius = 61F;
             this.meterPhase.Size = new System.Drawing.Size(192, 255);
@@ -114,7 +114,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.ledEBusDead.InitLocation = new System.Drawing.Point(0, 0);
             this.ledEBusDead.InitSize = new System.Drawing.Size(0, 0);
             this.ledEBusDead.Location = new System.Drawing.Point(968, 19);
-            this.ledEBusDead.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.ledEBusDead.Mode = ScadaApplication.ModeEnum.Start;
             this.ledEBusDead.Name = "ledEBusDead";
             this.ledEBusDead.Size = new System.Drawing.Size(65, 61);
             this.ledEBusDead.TabIndex = 15;
@@ -131,7 +131,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.ledEGenDead.InitLocation = new System.Drawing.Point(0, 0);
             this.ledEGenDead.InitSize = new System.Drawing.Size(0, 0);
             this.ledEGenDead.Location = new System.Drawing.Point(897, 19);
-            this.ledEGenDead.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.ledEGenDead.Mode = ScadaApplication.ModeEnum.Start;
             this.ledEGenDead.Name = "ledEGenDead";
             this.ledEGenDead.Size = new System.Drawing.Size(65, 61);
             this.ledEGenDead.TabIndex = 14;
@@ -148,7 +148,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.meterBusFrequency.InitLocation = new System.Drawing.Point(0, 0);
             this.meterBusFrequency.InitSize = new System.Drawing.Size(0, 0);
             this.meterBusFrequency.Location = new System.Drawing.Point(781, 102);
-            this.meterBusFrequency.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.meterBusFrequency.Mode = ScadaApplication.ModeEnum.Start;
             this.meterBusFrequency.Name = "meterBusFrequency";
             this.meterBusFrequency.Size = new System.Drawing.Size(107, 76);
             this.meterBusFrequency.TabIndex = 13;
@@ -165,7 +165,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.meterGenFrequency.InitLocation = new System.Drawing.Point(0, 0);
             this.meterGenFrequency.InitSize = new System.Drawing.Size(0, 0);
             this.meterGenFrequency.Location = new System.Drawing.Point(668, 102);
-            this.meterGenFrequency.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.meterGenFrequency.Mode = ScadaApplication.ModeEnum.Start;
             this.meterGenFrequency.Name = "meterGenFrequency";
             this.meterGenFrequency.Size = new System.Drawing.Size(107, 76);
             this.meterGenFrequency.TabIndex = 12;
@@ -182,7 +182,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.meterDiffVoltage.InitLocation = new System.Drawing.Point(0, 0);
             this.meterDiffVoltage.InitSize = new System.Drawing.Size(0, 0);
             this.meterDiffVoltage.Location = new System.Drawing.Point(555, 102);
-            this.meterDiffVoltage.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.meterDiffVoltage.Mode = ScadaApplication.ModeEnum.Start;
             this.meterDiffVoltage.Name = "meterDiffVoltage";
             this.meterDiffVoltage.Size = new System.Drawing.Size(107, 76);
             this.meterDiffVoltage.TabIndex = 11;
@@ -199,7 +199,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.meterBusVoltage.InitLocation = new System.Drawing.Point(0, 0);
             this.meterBusVoltage.InitSize = new System.Drawing.Size(0, 0);
             this.meterBusVoltage.Location = new System.Drawing.Point(442, 102);
-            this.meterBusVoltage.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.meterBusVoltage.Mode = ScadaApplication.ModeEnum.Start;
             this.meterBusVoltage.Name = "meterBusVoltage";
             this.meterBusVoltage.Size = new System.Drawing.Size(107, 76);
             this.meterBusVoltage.TabIndex = 10;
@@ -216,7 +216,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.meterGenVoltage.InitLocation = new System.Drawing.Point(0, 0);
             this.meterGenVoltage.InitSize = new System.Drawing.Size(0, 0);
             this.meterGenVoltage.Location = new System.Drawing.Point(329, 102);
-            this.meterGenVoltage.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.meterGenVoltage.Mode = ScadaApplication.ModeEnum.Start;
             this.meterGenVoltage.Name = "meterGenVoltage";
             this.meterGenVoltage.Size = new System.Drawing.Size(107, 76);
             this.meterGenVoltage.TabIndex = 9;
@@ -233,7 +233,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.ledSync.InitLocation = new System.Drawing.Point(0, 0);
             this.ledSync.InitSize = new System.Drawing.Size(0, 0);
             this.ledSync.Location = new System.Drawing.Point(826, 19);
-            this.ledSync.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.ledSync.Mode = ScadaApplication.ModeEnum.Start;
             this.ledSync.Name = "ledSync";
             this.ledSync.Size = new System.Drawing.Size(65, 61);
             this.ledSync.TabIndex = 8;
@@ -250,7 +250,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.ledtDead.InitLocation = new System.Drawing.Point(0, 0);
             this.ledtDead.InitSize = new System.Drawing.Size(0, 0);
             this.ledtDead.Location = new System.Drawing.Point(755, 19);
-            this.ledtDead.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.ledtDead.Mode = ScadaApplication.ModeEnum.Start;
             this.ledtDead.Name = "ledtDead";
             this.ledtDead.Size = new System.Drawing.Size(65, 61);
             this.ledtDead.TabIndex = 7;
@@ -267,7 +267,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.ledtCb.InitLocation = new System.Drawing.Point(0, 0);
             this.ledtCb.InitSize = new System.Drawing.Size(0, 0);
             this.ledtCb.Location = new System.Drawing.Point(684, 19);
-            this.ledtCb.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.ledtCb.Mode = ScadaApplication.ModeEnum.Start;
             this.ledtCb.Name = "ledtCb";
             this.ledtCb.Size = new System.Drawing.Size(65, 61);
             this.ledtCb.TabIndex = 6;
@@ -284,7 +284,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.ledDeltaPhi.InitLocation = new System.Drawing.Point(0, 0);
             this.ledDeltaPhi.InitSize = new System.Drawing.Size(0, 0);
             this.ledDeltaPhi.Location = new System.Drawing.Point(613, 19);
-            this.ledDeltaPhi.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.ledDeltaPhi.Mode = ScadaApplication.ModeEnum.Start;
             this.ledDeltaPhi.Name = "ledDeltaPhi";
             this.ledDeltaPhi.Size = new System.Drawing.Size(65, 61);
             this.ledDeltaPhi.TabIndex = 5;
@@ -301,7 +301,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.ledDeltaf.InitLocation = new System.Drawing.Point(0, 0);
             this.ledDeltaf.InitSize = new System.Drawing.Size(0, 0);
             this.ledDeltaf.Location = new System.Drawing.Point(542, 19);
-            this.ledDeltaf.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.ledDeltaf.Mode = ScadaApplication.ModeEnum.Start;
             this.ledDeltaf.Name = "ledDeltaf";
             this.ledDeltaf.Size = new System.Drawing.Size(65, 61);
             this.ledDeltaf.TabIndex = 4;
@@ -318,7 +318,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.ledDeltaE.InitLocation = new System.Drawing.Point(0, 0);
             this.ledDeltaE.InitSize = new System.Drawing.Size(0, 0);
             this.ledDeltaE.Location = new System.Drawing.Point(471, 19);
-            this.ledDeltaE.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.ledDeltaE.Mode = ScadaApplication.ModeEnum.Start;
             this.ledDeltaE.Name = "ledDeltaE";
             this.ledDeltaE.Size = new System.Drawing.Size(65, 61);
             this.ledDeltaE.TabIndex = 3;
@@ -335,7 +335,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.ledEBusLive.InitLocation = new System.Drawing.Point(0, 0);
             this.ledEBusLive.InitSize = new System.Drawing.Size(0, 0);
             this.ledEBusLive.Location = new System.Drawing.Point(400, 19);
-            this.ledEBusLive.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.ledEBusLive.Mode = ScadaApplication.ModeEnum.Start;
             this.ledEBusLive.Name = "ledEBusLive";
             this.ledEBusLive.Size = new System.Drawing.Size(65, 61);
             this.ledEBusLive.TabIndex = 2;
@@ -352,7 +352,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.ledEGenLive.InitLocation = new System.Drawing.Point(0, 0);
             this.ledEGenLive.InitSize = new System.Drawing.Size(0, 0);
             this.ledEGenLive.Location = new System.Drawing.Point(329, 19);
-            this.ledEGenLive.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.ledEGenLive.Mode = ScadaApplication.ModeEnum.Start;
             this.ledEGenLive.Name = "ledEGenLive";
             this.ledEGenLive.Size = new System.Drawing.Size(65, 61);
             this.ledEGenLive.TabIndex = 1;
@@ -369,7 +369,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.switchStartStop.InitLocation = new System.Drawing.Point(0, 0);
             this.switchStartStop.InitSize = new System.Drawing.Size(0, 0);
             this.switchStartStop.Location = new System.Drawing.Point(6, 19);
-            this.switchStartStop.Mode = ScadaApplication.Controls.ModeEnum.Start;
+            this.switchStartStop.Mode = ScadaApplication.ModeEnum.Start;
             this.switchStartStop.Name = "switchStartStop";
             this.switchStartStop.Size = new System.Drawing.Size(112, 91);
             this.switchStartStop.TabIndex = 0;

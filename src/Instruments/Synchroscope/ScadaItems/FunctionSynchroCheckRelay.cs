@@ -1,8 +1,8 @@
-using RaltaLia.LVDacEms.LVEmsCommon;
+using LabVolt.LVDacEms.LVEmsCommon;
 using OpcUtil.LVDacEms;
 using ScadaApplication.Controls;
 using ScadaApplication.Resources.Translation;
-using static RaltaLia.LVDacEms.LVEmsCommon.LVEmsSynchroscope;
+using static LabVolt.LVDacEms.LVEmsCommon.LVEmsSynchroscope;
 
 namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
 {

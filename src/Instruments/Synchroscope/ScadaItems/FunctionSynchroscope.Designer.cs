@@ -61,7 +61,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.meterPhase.MinAngle = -180F;
             this.meterPhase.MinText = "Slow";
             this.meterPhase.MinValue = 0F;
-            this.meterPhase.Mode = ScadaApplication.Controls.ScadaMeter.ModeEnum.Start;
+            this.meterPhase.Mode = ScadaApplication.ModeEnum.Start;
             this.meterPhase.Name = "meterPhase";
             this.meterPhase.Radius = 61;
             this.meterPhase.Size = new System.Drawing.Size(192, 255);
@@ -83,7 +83,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.meterBusFrequency.InitLocation = new System.Drawing.Point(0, 0);
             this.meterBusFrequency.InitSize = new System.Drawing.Size(0, 0);
             this.meterBusFrequency.Location = new System.Drawing.Point(747, 32);
-            this.meterBusFrequency.Mode = ScadaApplication.Controls.ScadaMeter.ModeEnum.Start;
+            this.meterBusFrequency.Mode = ScadaApplication.ModeEnum.Start;
             this.meterBusFrequency.Name = "meterBusFrequency";
             this.meterBusFrequency.Size = new System.Drawing.Size(107, 76);
             this.meterBusFrequency.TabIndex = 13;
@@ -100,7 +100,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.meterGenFrequency.InitLocation = new System.Drawing.Point(0, 0);
             this.meterGenFrequency.InitSize = new System.Drawing.Size(0, 0);
             this.meterGenFrequency.Location = new System.Drawing.Point(634, 32);
-            this.meterGenFrequency.Mode = ScadaApplication.Controls.ScadaMeter.ModeEnum.Start;
+            this.meterGenFrequency.Mode = ScadaApplication.ModeEnum.Start;
             this.meterGenFrequency.Name = "meterGenFrequency";
             this.meterGenFrequency.Size = new System.Drawing.Size(107, 76);
             this.meterGenFrequency.TabIndex = 12;
@@ -117,7 +117,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.meterDiffVoltage.InitLocation = new System.Drawing.Point(0, 0);
             this.meterDiffVoltage.InitSize = new System.Drawing.Size(0, 0);
             this.meterDiffVoltage.Location = new System.Drawing.Point(521, 32);
-            this.meterDiffVoltage.Mode = ScadaApplication.Controls.ScadaMeter.ModeEnum.Start;
+            this.meterDiffVoltage.Mode = ScadaApplication.ModeEnum.Start;
             this.meterDiffVoltage.Name = "meterDiffVoltage";
             this.meterDiffVoltage.Size = new System.Drawing.Size(107, 76);
             this.meterDiffVoltage.TabIndex = 11;
@@ -134,7 +134,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.meterBusVoltage.InitLocation = new System.Drawing.Point(0, 0);
             this.meterBusVoltage.InitSize = new System.Drawing.Size(0, 0);
             this.meterBusVoltage.Location = new System.Drawing.Point(408, 32);
-            this.meterBusVoltage.Mode = ScadaApplication.Controls.ScadaMeter.ModeEnum.Start;
+            this.meterBusVoltage.Mode = ScadaApplication.ModeEnum.Start;
             this.meterBusVoltage.Name = "meterBusVoltage";
             this.meterBusVoltage.Size = new System.Drawing.Size(107, 76);
             this.meterBusVoltage.TabIndex = 10;
@@ -151,7 +151,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.meterGenVoltage.InitLocation = new System.Drawing.Point(0, 0);
             this.meterGenVoltage.InitSize = new System.Drawing.Size(0, 0);
             this.meterGenVoltage.Location = new System.Drawing.Point(295, 34);
-            this.meterGenVoltage.Mode = ScadaApplication.Controls.ScadaMeter.ModeEnum.Start;
+            this.meterGenVoltage.Mode = ScadaApplication.ModeEnum.Start;
             this.meterGenVoltage.Name = "meterGenVoltage";
             this.meterGenVoltage.Size = new System.Drawing.Size(107, 76);
             this.meterGenVoltage.TabIndex = 9;
@@ -168,7 +168,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             this.switchStartStop.InitLocation = new System.Drawing.Point(0, 0);
             this.switchStartStop.InitSize = new System.Drawing.Size(0, 0);
             this.switchStartStop.Location = new System.Drawing.Point(6, 19);
-            this.switchStartStop.Mode = ScadaApplication.Controls.ScadaSwitch.ModeEnum.Start;
+            this.switchStartStop.Mode = ScadaApplication.ModeEnum.Start;
             this.switchStartStop.Name = "switchStartStop";
             this.switchStartStop.Size = new System.Drawing.Size(112, 91);
             this.switchStartStop.TabIndex = 0;

@@ -2,10 +2,8 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using OpcUtil;
-using RaltaLia.Settings;
-using RaltaLia.LVDacEms.LVEmsCommon;
+using LabVolt.LVDacEms.LVEmsCommon;
 using OpcUtil.LVDacEms;
-using static ScadaApplication.Controls.ScadaMeter;
 using ScadaApplication.Controls;
 using ScadaApplication.Resources.Translation;
 
@@ -65,12 +63,12 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
         {
             // The function type is set before the base call so that base.InitializeControls runs
             // with the synchroscope function already assigned.
-            this.function = LVEmsSynchroscope.FunctionType.FunctionSynchroscope;
+            this.function = LVEmsSynchroscope.FunctionType.Synchroscope;
 
             base.InitializeControls();
 
             this.meterGenVoltage.Title = Strings.GenVoltage;
-            this.meterBusVoltage.Title = Strings.GenFrequency;
+            this.meterBusVoltage.Title = Strings.BusVoltage;
             this.meterDiffVoltage.Title = Strings.DiffVoltage;
             this.meterGenFrequency.Title = Strings.GenFrequency;
             this.meterBusFrequency.Title = Strings.BusFrequency;

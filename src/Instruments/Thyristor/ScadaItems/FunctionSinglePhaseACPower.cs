@@ -1,5 +1,5 @@
 using LabVolt.LVDacEms.LVEmsCommon;
-using LabVolt.LVDacEms.LVEmsCommon.LVEmsThyristor;
+using static LabVolt.LVDacEms.LVEmsCommon.LVEmsThyristor;
 using OpcUtil.LVDacEms;
 using ScadaApplication.Controls;
 using ScadaApplication.Resources.Translation;
@@ -53,7 +53,7 @@ namespace ScadaApplication.Instruments.Thyristor.ScadaItems
         {
             // This is set before base.InitializeControls so the base call sees this panel's
             // function type.
-            function = LVEmsThyristor.FunctionType.SINGLE_PHASE_AC_POWER;
+            function = LVEmsThyristor.FunctionType.SinglePhaseACPower;
             base.InitializeControls();
             // The knob and meter share one translated title, so only their position tells them
             // apart.

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using RaltaLia.LVDacEms.LVEmsCommon.LVEmsThyristor;
+using static LabVolt.LVDacEms.LVEmsCommon.LVEmsThyristor;
 using OpcUtil.LVDacEms;
 using ScadaApplication.Instruments.Thyristor.ScadaItems;
 using ScadaApplication.Resources.Translation;

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-using RaltaLia.LVDacEms.LVEmsCommon.LVEmsThyristor;
+using static LabVolt.LVDacEms.LVEmsCommon.LVEmsThyristor;
 using OpcUtil.LVDacEms;
 using ScadaApplication.Resources.Translation;
 

@@ -1,0 +1,29 @@
+using OpcUtil.LVDacEms;
+using ScadaApplication.Controls;
+using ScadaApplication.Resources.Translation;
+
+namespace ScadaApplication.Instruments.Chopper.ScadaItems
+{
+    /// <summary>
+    /// Stand-alone switch bound to ChopperCtrl.StartStopToggle.
+    /// It shows nothing live until Connect binds it.
+    /// </summary>
+    public class SwitchStartStop : ScadaSwitch
+    {
+        public SwitchStartStop()
+        {
+            InitializeControls();
+        }
+
+        public override void Connect()
+        {
+            // Needs computer and its connection set first.
+            SetOpcBinding(((DataApp)computer.Connection.OpcApp).ChopperCtrl.StartStopToggle);
+        }
+
+        public override void InitializeControls()
+        {
+            Title = Strings.StartStop;
+        }
+    }
+}

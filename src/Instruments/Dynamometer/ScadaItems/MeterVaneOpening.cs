@@ -1,0 +1,29 @@
+using OpcUtil.LVDacEms;
+using ScadaApplication.Controls;
+using ScadaApplication.Resources.Translation;
+
+namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
+{
+    /// <summary>
+    /// Stand-alone meter bound to Dynamometer.VaneOpeningMeter.
+    /// It shows nothing live until Connect binds it.
+    /// </summary>
+    public class MeterVaneOpening : ScadaMeter
+    {
+        public MeterVaneOpening()
+        {
+            InitializeControls();
+        }
+
+        public override void Connect()
+        {
+            // Needs computer and its connection set first.
+            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Dynamometer.VaneOpeningMeter);
+        }
+
+        public override void InitializeControls()
+        {
+            Title = Strings.VaneOpening;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using OpcUtil.LVDacEms;
+using ScadaApplication.Controls;
+using ScadaApplication.Resources.Translation;
+
+namespace ScadaApplication.Instruments.Generator.ScadaItems
+{
+    /// <summary>
+    /// Stand-alone lamp bound to Generator.DeltaPhiLed.
+    /// It shows nothing live until Connect binds it.
+    /// </summary>
+    public class LedDeltaPhi : ScadaLed
+    {
+        public LedDeltaPhi()
+        {
+            InitializeControls();
+        }
+
+        public override void Connect()
+        {
+            // Needs computer and its connection set first.
+            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Generator.DeltaPhiLed);
+        }
+
+        public override void InitializeControls()
+        {
+            Title = Strings.DeltaPhi;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using OpcUtil.LVDacEms;
+using ScadaApplication.Controls;
+using ScadaApplication.Resources.Translation;
+
+namespace ScadaApplication.Instruments.Generator.ScadaItems
+{
+    /// <summary>
+    /// Stand-alone meter bound to Generator.GenFrequencyMeter.
+    /// It shows nothing live until Connect binds it.
+    /// </summary>
+    public class MeterGenFrequency : ScadaMeter
+    {
+        public MeterGenFrequency()
+        {
+            InitializeControls();
+        }
+
+        public override void Connect()
+        {
+            // Needs computer and its connection set first.
+            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Generator.GenFrequencyMeter);
+        }
+
+        public override void InitializeControls()
+        {
+            Title = Strings.GenFrequency;
+        }
+    }
+}

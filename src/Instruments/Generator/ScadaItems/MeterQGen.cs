@@ -1,0 +1,29 @@
+using OpcUtil.LVDacEms;
+using ScadaApplication.Controls;
+using ScadaApplication.Resources.Translation;
+
+namespace ScadaApplication.Instruments.Generator.ScadaItems
+{
+    /// <summary>
+    /// Stand-alone meter bound to Generator.QGenMeter.
+    /// It shows nothing live until Connect binds it.
+    /// </summary>
+    public class MeterQGen : ScadaMeter
+    {
+        public MeterQGen()
+        {
+            InitializeControls();
+        }
+
+        public override void Connect()
+        {
+            // Needs computer and its connection set first.
+            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Generator.QGenMeter);
+        }
+
+        public override void InitializeControls()
+        {
+            Title = Strings.QGen;
+        }
+    }
+}

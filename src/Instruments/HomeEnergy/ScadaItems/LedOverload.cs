@@ -1,0 +1,29 @@
+using OpcUtil.LVDacEms;
+using ScadaApplication.Controls;
+using ScadaApplication.Resources.Translation;
+
+namespace ScadaApplication.Instruments.HomeEnergy.ScadaItems
+{
+    /// <summary>
+    /// Stand-alone lamp bound to HomeEnergy.OverloadLed.
+    /// It shows nothing live until Connect binds it.
+    /// </summary>
+    public class LedOverload : ScadaLed
+    {
+        public LedOverload()
+        {
+            InitializeControls();
+        }
+
+        public override void Connect()
+        {
+            // Needs computer and its connection set first.
+            SetOpcBinding(((DataApp)computer.Connection.OpcApp).HomeEnergy.OverloadLed);
+        }
+
+        public override void InitializeControls()
+        {
+            Title = Strings.Overload;
+        }
+    }
+}

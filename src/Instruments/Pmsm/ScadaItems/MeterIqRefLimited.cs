@@ -1,0 +1,29 @@
+using OpcUtil.LVDacEms;
+using ScadaApplication.Controls;
+using ScadaApplication.Resources.Translation;
+
+namespace ScadaApplication.Instruments.Pmsm.ScadaItems
+{
+    /// <summary>
+    /// Stand-alone meter bound to Pmsm.IqRefLimitedMeter.
+    /// It shows nothing live until Connect binds it.
+    /// </summary>
+    public class MeterIqRefLimited : ScadaMeter
+    {
+        public MeterIqRefLimited()
+        {
+            InitializeControls();
+        }
+
+        public override void Connect()
+        {
+            // Needs computer and its connection set first.
+            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Pmsm.IqRefLimitedMeter);
+        }
+
+        public override void InitializeControls()
+        {
+            Title = Strings.IqRefLimited;
+        }
+    }
+}

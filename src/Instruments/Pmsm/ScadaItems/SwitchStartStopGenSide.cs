@@ -1,0 +1,29 @@
+using OpcUtil.LVDacEms;
+using ScadaApplication.Controls;
+using ScadaApplication.Resources.Translation;
+
+namespace ScadaApplication.Instruments.Pmsm.ScadaItems
+{
+    /// <summary>
+    /// Stand-alone switch bound to Pmsm.StartStopGenSideToggle.
+    /// It shows nothing live until Connect binds it.
+    /// </summary>
+    public class SwitchStartStopGenSide : ScadaSwitch
+    {
+        public SwitchStartStopGenSide()
+        {
+            InitializeControls();
+        }
+
+        public override void Connect()
+        {
+            // Needs computer and its connection set first.
+            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Pmsm.StartStopGenSideToggle);
+        }
+
+        public override void InitializeControls()
+        {
+            Title = Strings.StartStopGenSide;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using OpcUtil.LVDacEms;
+using ScadaApplication.Controls;
+using ScadaApplication.Resources.Translation;
+
+namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
+{
+    /// <summary>
+    /// Stand-alone meter bound to PwmRectifier.DcBusPowerMeter.
+    /// It shows nothing live until Connect binds it.
+    /// </summary>
+    public class MeterDcBusPower : ScadaMeter
+    {
+        public MeterDcBusPower()
+        {
+            InitializeControls();
+        }
+
+        public override void Connect()
+        {
+            // Needs computer and its connection set first.
+            SetOpcBinding(((DataApp)computer.Connection.OpcApp).PwmRectifier.DcBusPowerMeter);
+        }
+
+        public override void InitializeControls()
+        {
+            Title = Strings.DCBusPower;
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using OpcUtil.LVDacEms;
+using ScadaApplication.Controls;
+using ScadaApplication.Resources.Translation;
+
+namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
+{
+    /// <summary>
+    /// Stand-alone meter bound to PwmRectifier.DcBusVoltageMeter.
+    /// It shows nothing live until Connect binds it.
+    /// </summary>
+    public class MeterDcBusVoltage : ScadaMeter
+    {
+        public MeterDcBusVoltage()
+        {
+            InitializeControls();
+        }
+
+        public override void Connect()
+        {
+            // Needs computer and its connection set first.
+            SetOpcBinding(((DataApp)computer.Connection.OpcApp).PwmRectifier.DcBusVoltageMeter);
+        }
+
+        public override void InitializeControls()
+        {
+            Title = Strings.DCBusVoltage;
+        }
+    }
+}

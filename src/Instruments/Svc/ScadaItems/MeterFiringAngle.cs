@@ -1,0 +1,29 @@
+using OpcUtil.LVDacEms;
+using ScadaApplication.Controls;
+using ScadaApplication.Resources.Translation;
+
+namespace ScadaApplication.Instruments.Svc.ScadaItems
+{
+    /// <summary>
+    /// Stand-alone meter bound to Svc.FiringAngleMeter.
+    /// It shows nothing live until Connect binds it.
+    /// </summary>
+    public class MeterFiringAngle : ScadaMeter
+    {
+        public MeterFiringAngle()
+        {
+            InitializeControls();
+        }
+
+        public override void Connect()
+        {
+            // Needs computer and its connection set first.
+            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Svc.FiringAngleMeter);
+        }
+
+        public override void InitializeControls()
+        {
+            Title = Strings.FiringAngle;
+        }
+    }
+}

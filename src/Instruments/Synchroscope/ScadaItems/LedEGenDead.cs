@@ -1,0 +1,29 @@
+using OpcUtil.LVDacEms;
+using ScadaApplication.Controls;
+using ScadaApplication.Resources.Translation;
+
+namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
+{
+    /// <summary>
+    /// Stand-alone lamp bound to Synchroscope.EGenDeadLed.
+    /// It shows nothing live until Connect binds it.
+    /// </summary>
+    public class LedEGenDead : ScadaLed
+    {
+        public LedEGenDead()
+        {
+            InitializeControls();
+        }
+
+        public override void Connect()
+        {
+            // Needs computer and its connection set first.
+            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Synchroscope.EGenDeadLed);
+        }
+
+        public override void InitializeControls()
+        {
+            Title = Strings.EGenDead;
+        }
+    }
+}

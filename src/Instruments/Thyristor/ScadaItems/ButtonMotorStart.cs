@@ -1,0 +1,29 @@
+using OpcUtil.LVDacEms;
+using ScadaApplication.Controls;
+using ScadaApplication.Resources.Translation;
+
+namespace ScadaApplication.Instruments.Thyristor.ScadaItems
+{
+    /// <summary>
+    /// Stand-alone button bound to Thyristor.MotorStartingToggle.
+    /// It shows nothing live until Connect binds it.
+    /// </summary>
+    public class ButtonMotorStart : ScadaButton
+    {
+        public ButtonMotorStart()
+        {
+            InitializeControls();
+        }
+
+        public override void Connect()
+        {
+            // Needs computer and its connection set first.
+            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Thyristor.MotorStartingToggle);
+        }
+
+        public override void InitializeControls()
+        {
+            Title = Strings.Start;
+        }
+    }
+}

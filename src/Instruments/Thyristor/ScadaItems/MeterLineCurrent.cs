@@ -1,0 +1,29 @@
+using OpcUtil.LVDacEms;
+using ScadaApplication.Controls;
+using ScadaApplication.Resources.Translation;
+
+namespace ScadaApplication.Instruments.Thyristor.ScadaItems
+{
+    /// <summary>
+    /// Stand-alone meter bound to Thyristor.LineCurrentMeter.
+    /// It shows nothing live until Connect binds it.
+    /// </summary>
+    public class MeterLineCurrent : ScadaMeter
+    {
+        public MeterLineCurrent()
+        {
+            InitializeControls();
+        }
+
+        public override void Connect()
+        {
+            // Needs computer and its connection set first.
+            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Thyristor.LineCurrentMeter);
+        }
+
+        public override void InitializeControls()
+        {
+            Title = Strings.LineCurrent;
+        }
+    }
+}
