@@ -283,8 +283,6 @@ namespace LabVolt.Windows.Forms
 
         /// <summary>Length along the locked axis and base along the moveable axis, in pixels.</summary>
         private readonly int width, height;
-        /// <summary>The triangle as last drawn, from the top left corner of its panel.</summary>
-        private PointF[] triangle = new PointF[0];
 
         public LVGraphicLinTriangleCursor(int width, int height)
         {
@@ -308,19 +306,18 @@ namespace LabVolt.Windows.Forms
         public bool CanBeSelected { get; set; }
         public bool AxisRef { get; set; }
 
-        /// <summary>
-        /// True when (x, y), from the top left corner of the cursor's panel, is inside the
-        /// triangle as last drawn.
-        /// </summary>
+        /// <summary>True when (x, y), from the top left corner of the cursor's panel, is inside the triangle.</summary>
         public bool IsTargeted(int x, int y)
         {
-            if (this.triangle.Length < 3)
+            PointF textCenter;
+            PointF[] triangle = this.GetTriangle(out textCenter);
+            if (triangle == null)
             {
                 return false;
             }
             using (GraphicsPath path = new GraphicsPath())
             {
-                path.AddPolygon(this.triangle);
+                path.AddPolygon(triangle);
                 return path.IsVisible(x, y);
             }
         }
@@ -330,41 +327,56 @@ namespace LabVolt.Windows.Forms
             return this.IsTargeted(x, y);
         }
 
-        protected internal override void Draw(Graphics g, Rectangle area)
+        /// <summary>
+        /// The triangle and the text centre at the current positions, from the top left corner of
+        /// the cursor's panel; null without axes.
+        /// </summary>
+        private PointF[] GetTriangle(out PointF textCenter)
         {
+            textCenter = PointF.Empty;
             if (this.MoveabledAxis == null || this.LockedAxis == null)
             {
-                return;
+                return null;
             }
             bool vertical = IsVertical(this.MoveabledAxis.Orientation);
             Rectangle mArea = this.MoveabledAxis.Area;
             Rectangle lArea = this.LockedAxis.Area;
-            // Tip from the top left corner of this panel: m along the moveable axis, l along the locked one.
-            float m = this.MoveabledAxis.ToPixel(this.MoveabledPos) + (vertical ? mArea.Top - area.Top : mArea.Left - area.Left);
-            float l = this.LockedAxis.ToPixel(this.LockedPos) + (vertical ? lArea.Left - area.Left : lArea.Top - area.Top);
+            // Tip: m along the moveable axis, l along the locked one.
+            float m = this.MoveabledAxis.ToPixel(this.MoveabledPos) + (vertical ? mArea.Top - this.Area.Top : mArea.Left - this.Area.Left);
+            float l = this.LockedAxis.ToPixel(this.LockedPos) + (vertical ? lArea.Left - this.Area.Left : lArea.Top - this.Area.Top);
             // Pixel direction of the tip; Max of the locked axis is to the right, or up.
             int dir = (this.Inverted ? 1 : -1) * (vertical ? 1 : -1);
             float b = l - dir * this.width;
             Func<float, float, PointF> at = (along, across) => vertical ? new PointF(across, along) : new PointF(along, across);
-            this.triangle = new PointF[] { at(m, l), at(m - this.height / 2f, b), at(m + this.height / 2f, b) };
+            textCenter = at(m, l + dir * this.TextOffset);
+            return new PointF[] { at(m, l), at(m - this.height / 2f, b), at(m + this.height / 2f, b) };
+        }
 
+        protected internal override void Draw(Graphics g, Rectangle area)
+        {
+            PointF textCenter;
+            PointF[] triangle = this.GetTriangle(out textCenter);
+            if (triangle == null)
+            {
+                return;
+            }
             GraphicsState state = g.Save();
-            g.TranslateTransform(area.Left, area.Top);
+            g.TranslateTransform(this.Area.Left, this.Area.Top);
             g.SmoothingMode = SmoothingMode.AntiAlias;
             using (SolidBrush brush = new SolidBrush(this.ItemColor))
             using (Pen pen = new Pen(this.ItemColor, this.LineWidth))
             {
                 if (this.Design == form.full)
                 {
-                    g.FillPolygon(brush, this.triangle);
+                    g.FillPolygon(brush, triangle);
                 }
-                g.DrawPolygon(pen, this.triangle);
+                g.DrawPolygon(pen, triangle);
             }
             if (!string.IsNullOrEmpty(this.Text))
             {
                 bool dark = this.Design == form.full && this.ItemColor.GetBrightness() < 0.5f;
                 StringFormat sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
-                g.DrawString(this.Text, Control.DefaultFont, dark ? Brushes.White : Brushes.Black, at(m, l + dir * this.TextOffset), sf);
+                g.DrawString(this.Text, Control.DefaultFont, dark ? Brushes.White : Brushes.Black, textCenter, sf);
             }
             g.Restore(state);
         }
