@@ -47,7 +47,8 @@ namespace ScadaApplication
 		private List<DrawingItem> drawingItems;
 
 		/// <summary>
-		/// This is true only while OnBtnAddClick selects the new entry.
+		/// This is true only while OnBtnAddClick selects the new entry or OnBtnRemoveClick removes
+		/// the old one.
 		/// </summary>
 		private bool adding = false;
 
@@ -76,7 +77,7 @@ namespace ScadaApplication
 			// changes the height.
 			this.labelThen.Location = new System.Drawing.Point(18, 132);
 			this.labelThen.Name = "labelThen";
-			this.labelThen.Size = new System.Drawing.Size(42, 13);
+			this.labelThen.Size = new System.Drawing.Size(42, 17);
 			this.labelThen.TabIndex = 3;
 			this.labelThen.Text = "THEN";
 			this.labelThen.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -87,7 +88,7 @@ namespace ScadaApplication
 			this.labelElse.Anchor = (System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left);
 			this.labelElse.Location = new System.Drawing.Point(18, 164);
 			this.labelElse.Name = "labelElse";
-			this.labelElse.Size = new System.Drawing.Size(42, 13);
+			this.labelElse.Size = new System.Drawing.Size(42, 17);
 			this.labelElse.TabIndex = 8;
 			this.labelElse.Text = "ELSE";
 			this.labelElse.TextAlign = System.Drawing.ContentAlignment.TopCenter;
@@ -439,7 +440,7 @@ namespace ScadaApplication
 						}
 						else
 						{
-							this.operations[index].CondRight.Add(this.simpleScadaItems[this.comboBoxCondRight[i].SelectedIndex - 1]);
+							this.operations[index].CondRight.Add(this.GetRightScadaItem(this.simpleScadaItems, false, this.comboBoxCondRight[i].SelectedIndex - 1));
 						}
 
 						// The constant is always read from entry 0. When an item is chosen
@@ -553,6 +554,12 @@ namespace ScadaApplication
 		{
 			// With no conditions the height is 140. Two conditions give 204 + 64 = 268.
 			this.Height = (this.nbCondition == 0) ? 140 : 204 + (CONDITION_HEIGHT * this.nbCondition);
+			// Mono leaves hidden anchored controls in place when the dialog resizes, so the THEN
+			// and ELSE rows are set at their designer distance from the bottom (client height 197).
+			this.labelThen.Top = this.ClientSize.Height - 65;
+			this.comboBoxThenAction.Top = this.comboBoxThenObject.Top = this.ClientSize.Height - 68;
+			this.labelElse.Top = this.ClientSize.Height - 33;
+			this.comboBoxElseAction.Top = this.comboBoxElseObject.Top = this.ClientSize.Height - 36;
 		}
 
 		private void OnBtnOkClick(object sender, EventArgs e)
@@ -655,7 +662,11 @@ namespace ScadaApplication
 			this.SaveOperation(this.operationIndex);
 			this.DeleteAllConditions();
 			this.RemoveOperation(this.comboBoxOperation.SelectedIndex);
+			// Mono raises SelectedIndexChanged when the selected entry is removed; the flag keeps
+			// the handler from saving into and opening operations that have moved.
+			this.adding = true;
 			this.comboBoxOperation.Items.Remove(this.comboBoxOperation.Items[this.comboBoxOperation.SelectedIndex]);
+			this.adding = false;
 			// With -1 here, the change of selection that follows makes the handler skip the save
 			// (SaveOperation ignores negative indexes) and only open the new first operation.
 			this.operationIndex = -1;
@@ -727,7 +738,7 @@ namespace ScadaApplication
 			Label labelIf = new Label();
 			labelIf.Location = new Point(18, 100);
 			labelIf.Name = "labelIf";
-			labelIf.Size = new Size(42, 13);
+			labelIf.Size = new Size(42, 17);
 			labelIf.TabIndex = 4;
 			labelIf.Text = "IF";
 			labelIf.TextAlign = ContentAlignment.TopCenter;

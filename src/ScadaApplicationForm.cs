@@ -445,9 +445,8 @@ namespace ScadaApplication
         /// <param name="e"></param>
         private void OnClickExit(object sender, EventArgs e)
         {
-            DialogResult result = AskSaveChanges();
-            if (result == DialogResult.No || result == DialogResult.Yes)
-                Close();
+            // OnFormClosing asks to save the changes, once, and keeps the window open on Cancel.
+            Close();
         }
 
         /// <summary>
@@ -466,6 +465,7 @@ namespace ScadaApplication
                 toolbox.ResetComputers();
                 scadaWindow.RemoveAllScadaItems();
                 scadaWindow.RemoveAllDrawingItems();
+                operationsManager.Operations = new List<Operation>();
                 ClearBackground();
                 // The title and file name are reset, so the next save goes through Save As.
                 lastScadaSerializable = GetCurrentContentsForFile().Clone();
@@ -512,12 +512,19 @@ namespace ScadaApplication
             scadaWindow.RemoveAllScadaItems();
             scadaWindow.RemoveAllDrawingItems();
 
+            // The emptied screen is untitled until the file is read, so a later Save does not write
+            // over a file that is not a configuration.
+            this.fileName = "";
+            this.Text = Strings.ScadaApplication;
+
             // Open file
             FileStream stream = File.Open(fn, FileMode.Open);
             try
             {
                 // Deserialize the data
                 Deserialize(stream);
+                this.fileName = fn;
+                this.Text = Strings.ScadaApplication + " - " + this.fileName;
             }
             catch (Exception)
             {
@@ -527,9 +534,6 @@ namespace ScadaApplication
             // Close file
             stream.Close();
             this.WindowState = savedState;
-            this.fileName = fn;
-            // The title and file name are set even when the message above was shown.
-            this.Text = Strings.ScadaApplication + " - " + this.fileName;
 
             // Init a clone of the saved file contents
             lastScadaSerializable = GetCurrentContentsForFile().Clone();
@@ -925,11 +929,13 @@ namespace ScadaApplication
                 if (trendRecorderForm.IsDisposed)
                 {
                     trendRecorderForm = new TrendRecorderForm();
+                    trendRecorderForm.FormClosed += OnTrendRecorderClosed;
                 }
             }
             else
             {
                 trendRecorderForm = new TrendRecorderForm();
+                trendRecorderForm.FormClosed += OnTrendRecorderClosed;
             }
 
             trendRecorderForm.Show(this);
@@ -937,6 +943,12 @@ namespace ScadaApplication
             // The window is given the current recorder each time it is shown, including a newly
             // created one.
             scadaWindow.TrendRecorder = trendRecorderForm;
+        }
+
+        private void OnTrendRecorderClosed(object sender, FormClosedEventArgs e)
+        {
+            // The closed recorder is disposed, so the window must stop sending it the item list.
+            scadaWindow.TrendRecorder = null;
         }
 
         #endregion

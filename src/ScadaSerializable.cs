@@ -3,6 +3,8 @@ using ScadaApplication.Instruments;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
+using System.Xml.Serialization;
 
 namespace ScadaApplication
 {
@@ -211,9 +213,9 @@ namespace ScadaApplication
         }
 
         /// <summary>
-        /// Value fields are copied directly and the string is shared. Each list is rebuilt by
-        /// calling Clone() on every entry, so the copy can be edited without touching these lists.
-        /// All four lists must be non-null.
+        /// Value fields are copied directly and the string is shared. Each list is rebuilt with
+        /// copies of its entries, so the copy can be edited without touching these lists. All four
+        /// lists must be non-null.
         /// </summary>
         public ScadaSerializable Clone()
         {
@@ -240,19 +242,10 @@ namespace ScadaApplication
             }
             clone.scadaItemSettingsList = cloneScadaItemSettingsList;
 
-            List<DrawingItem> cloneDrawingItems = new List<DrawingItem>();
-            foreach (DrawingItem drawing in drawingItems)
-            {
-                cloneDrawingItems.Add(drawing.Clone());
-            }
-            clone.drawingItems = cloneDrawingItems;
-
-            List<Operation> cloneOperations = new List<Operation>();
-            foreach (Operation operation in operations)
-            {
-                cloneOperations.Add(operation.Clone());
-            }
-            clone.operations = cloneOperations;
+            // A drawing's or an operation's own Clone() gives a default instance, so these two
+            // lists are copied through the XML the file keeps for them.
+            clone.drawingItems = FromXml<DrawingItem>(ToXml(drawingItems));
+            clone.operations = FromXml<Operation>(ToXml(operations));
 
             return clone;
         }
@@ -260,15 +253,15 @@ namespace ScadaApplication
         /// <summary>
         /// Returns true when any layout value or list entry differs from fileToCompare, and false
         /// when fileToCompare is null. Lists are compared in order, so the same entries in another
-        /// order count as a change. AspectRatio is not compared. All four lists must be non-null on
-        /// both sides.
+        /// order count as a change. AspectRatio is not compared, nor WindowSize: the window is
+        /// maximised only after the first snapshot is taken, so its size alone is no change. All
+        /// four lists must be non-null on both sides.
         /// </summary>
         public bool Compare(ScadaSerializable fileToCompare)
         {
             bool changes = false;
             if (fileToCompare != null)
             {
-                changes = changes || windowSize != fileToCompare.WindowSize;
                 changes = changes || backgroundImage != fileToCompare.BackgroundImage;
                 changes = changes || imageInitSize != fileToCompare.ImageInitSize;
                 changes = changes || initSize != fileToCompare.InitSize;
@@ -302,35 +295,27 @@ namespace ScadaApplication
                 {
                     changes = true;
                 }
-                if (drawingItems.Count == fileToCompare.DrawingItems.Count)
-                {
-                    for (int i = 0; i < drawingItems.Count; i++)
-                    {
-                        // The casts to object force reference comparison, so a drawing counts as
-                        // changed unless both lists hold the same instance; a Clone() copy
-                        // therefore always reports a change.
-                        changes = changes || (object)drawingItems[i] != (object)fileToCompare.DrawingItems[i];
-                    }
-                }
-                else
-                {
-                    changes = true;
-                }
-                if (operations.Count == fileToCompare.Operations.Count)
-                {
-                    for (int i = 0; i < operations.Count; i++)
-                    {
-                        // Same reference comparison as for drawings: operations compare equal only
-                        // when both lists share the instance.
-                        changes = changes || (object)operations[i] != (object)fileToCompare.Operations[i];
-                    }
-                }
-                else
-                {
-                    changes = true;
-                }
+                // Drawings and operations are compared by the XML the file keeps for them, so a
+                // copy made by Clone() counts as unchanged.
+                changes = changes || ToXml(drawingItems) != ToXml(fileToCompare.DrawingItems);
+                changes = changes || ToXml(operations) != ToXml(fileToCompare.Operations);
             }
             return changes;
+        }
+
+        /// <summary>
+        /// The XML that the file keeps for list.
+        /// </summary>
+        private static string ToXml<T>(List<T> list)
+        {
+            StringWriter writer = new StringWriter();
+            new XmlSerializer(typeof(List<T>)).Serialize(writer, list);
+            return writer.ToString();
+        }
+
+        private static List<T> FromXml<T>(string xml)
+        {
+            return (List<T>)new XmlSerializer(typeof(List<T>)).Deserialize(new StringReader(xml));
         }
 
     }

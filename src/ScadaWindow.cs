@@ -217,6 +217,13 @@ namespace ScadaApplication
             
             this.DeSelectAllOtherDrawingItems(drawingItem);
             drawingItem.SetItemSize(this.itemRelativeSize);
+            // A canvas with no reference yet (no scada item added, nothing moved) takes this layout
+            // as its 100 % reference, so drawings alone also follow a resize. A reference read from
+            // a file is kept.
+            if (this.initSize.IsEmpty)
+            {
+                this.InitializeSizingParameters();
+            }
             this.Invalidate();
 		}
 
@@ -488,7 +495,7 @@ namespace ScadaApplication
 			// the control.
 			if (!this.backGround)
 			{
-				this.aspectRatio = this.Size.Width / this.Size.Height;
+				this.aspectRatio = (float)this.Size.Width / this.Size.Height;
 			}
 
 			// Example: size 1423x575 and aspectRatio 2.0. 1423/575 ≈ 2.47 is not below 2.0, so the

@@ -109,9 +109,9 @@ namespace ScadaApplication.Controls
                     new object[] { sender, e });
                 return;
             }
-            // Reassigns the current value to itself, then records it for the trend recorder and
-            // notifies listeners.
-            opcComboBox.Value = opcComboBox.Value;
+            // Shows the item's new value, then records it for the trend recorder and notifies
+            // listeners.
+            resizableComboBox.SelectedIndex = opcComboBox.Value;
             valueForTrendRecorder = opcComboBox.Value;
             ItemValueChanged();
             this.Refresh();

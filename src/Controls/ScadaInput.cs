@@ -55,10 +55,17 @@ namespace ScadaApplication.Controls
         /// </summary>
         public void UpdateInterface()
         {
+            // The old control stays subscribed to the data item, so it is not disposed (a disposed
+            // control fails on the server thread's next change); bound to an item of its own, it
+            // neither shows nor sets the item any more.
             if (input != null)
             {
+                if (opcInput != null)
+                {
+                    Bind(new DataItemKnob());
+                }
+                input.ItemValueChanging -= OnInputValueChanging;
                 Controls.Remove(input);
-                input.Dispose();
             }
 
             input = CreateInput(inputType);
@@ -70,7 +77,7 @@ namespace ScadaApplication.Controls
 
             if (opcInput != null)
             {
-                Bind();
+                Bind(opcInput);
             }
 
             if ((object)computer != null)
@@ -86,7 +93,7 @@ namespace ScadaApplication.Controls
         public void SetOpcBinding(DataItemKnob opcInput)
         {
             this.opcInput = opcInput;
-            Bind();
+            Bind(opcInput);
         }
 
         /// <summary>
@@ -214,15 +221,15 @@ namespace ScadaApplication.Controls
             }
         }
 
-        private void Bind()
+        private void Bind(DataItemKnob item)
         {
             ApplySettings();
             if (input is ScadaKnob)
-                ((ScadaKnob)input).SetOpcBinding(opcInput);
+                ((ScadaKnob)input).SetOpcBinding(item);
             else if (input is ScadaSlider)
-                ((ScadaSlider)input).SetOpcBinding(opcInput);
+                ((ScadaSlider)input).SetOpcBinding(item);
             else
-                ((ScadaInputBox)input).SetOpcBinding(opcInput);
+                ((ScadaInputBox)input).SetOpcBinding(item);
         }
 
         private void OnInputValueChanging(object sender, EventArgs e)

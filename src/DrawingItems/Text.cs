@@ -96,7 +96,7 @@ namespace ScadaApplication.DrawingItems
                 fontSize = (float)(0.89 * this.size.Height - SELECT_HEIGHT);
 
             // Runs on every paint so the label follows resizing and colour changes.
-            Font f = new Font(this.label.Font.SystemFontName, fontSize, System.Drawing.GraphicsUnit.Pixel);
+            Font f = new Font(this.label.Font.FontFamily, fontSize, System.Drawing.GraphicsUnit.Pixel);
             this.label.Font = f;
             this.label.ForeColor = this.objectColor;
         }

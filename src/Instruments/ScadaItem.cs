@@ -391,6 +391,9 @@ namespace ScadaApplication.Instruments
             switch ((ContextMenuEnum)e.ClickedItem.Tag)
             {
                 case ContextMenuEnum.Properties:
+                    // Closed first: Mono keeps the menu open over the dialog, where a click on
+                    // its Delete would remove the item.
+                    contextMenuStrip.Close();
                     var propForm = new PropertiesForm();
                     propForm.Title = GetCleanTitle();
                     propForm.InstrumentName = instrumentName;

@@ -71,12 +71,16 @@ namespace OpcUtil
         public event EventHandler MaxChanged;
         public event EventHandler UnitsChanged;
 
+        /// <summary>
+        /// Setting a value that equals the present one at the single precision the controls hold
+        /// changes nothing, so a control echoing a server value does not write it back.
+        /// </summary>
         public double Value
         {
             get { return this.value; }
             set
             {
-                if (this.value != value)
+                if ((float)this.value != (float)value)
                 {
                     this.value = value;
                     this.Pending = true;

@@ -131,8 +131,10 @@ namespace OpcUtil
                 }
             }
 
+            // Limits and units are applied before the values, so a value is never clamped to the
+            // limits of the last read.
             Dictionary<string, DataItem> items = this.OpcApp.Items.ToDictionary(i => i.Name);
-            foreach (string line in lines)
+            foreach (string line in lines.OrderBy(l => items.ContainsKey(l.Split('=')[0].Trim())))
             {
                 int equal = line.IndexOf('=');
                 if (equal < 0)

@@ -41,6 +41,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
             meterTorque.SetOpcBinding(opcDynamometer.TorqueMeter);
             meterPower.SetOpcBinding(opcDynamometer.PowerMeter);
             meterEnergy.SetOpcBinding(opcDynamometer.EnergyMeter);
+            meterTemperature.SetOpcBinding(opcDynamometer.TemperatureMeter);
             ledOverheat.SetOpcBinding(opcDynamometer.OverheatLed);
             switchStartStop.SetOpcBinding(opcDynamometer.StartStopSwitch);
         }
@@ -64,6 +65,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
             meterTorque.Title = Strings.Torque;
             meterPower.Title = Strings.Power;
             meterEnergy.Title = Strings.Energy;
+            meterTemperature.Title = Strings.Temperature;
             ledOverheat.Title = Strings.Overheat;
             switchStartStop.Title = Strings.StartStop;
         }

@@ -48,6 +48,8 @@ namespace ScadaApplication.Instruments.Pmsm.ScadaItems
             opcPmsm = ((DataApp)computer.Connection.OpcApp).Pmsm;
             knobSpeed.SetOpcBinding(opcPmsm.SpeedKnob);
             meterDCBusVoltage.SetOpcBinding(opcPmsm.DcBusVoltageMeter);
+            meterActivePower.SetOpcBinding(opcPmsm.ActivePowerMeter);
+            meterReactivePower.SetOpcBinding(opcPmsm.ReactivePowerMeter);
             switchStartStopGenSide.SetOpcBinding(opcPmsm.StartStopGenSideToggle);
             switchStartStopGridSide.SetOpcBinding(opcPmsm.StartStopGridSideToggle);
         }
@@ -69,6 +71,8 @@ namespace ScadaApplication.Instruments.Pmsm.ScadaItems
 
             // Initialize meter
             meterDCBusVoltage.Title = Strings.DCBusVoltage;
+            meterActivePower.Title = Strings.ActivePower;
+            meterReactivePower.Title = Strings.ReactivePower;
 
             // Initialize switches
             switchStartStopGenSide.Title = Strings.StartStopGenSide;
