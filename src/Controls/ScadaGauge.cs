@@ -168,7 +168,7 @@ namespace ScadaApplication.Controls
             // 
             // labelHot
             // 
-            this.labelHot.Location = new System.Drawing.Point(85, 24);
+            this.labelHot.Location = new System.Drawing.Point(85, 22);
             this.labelHot.Name = "labelHot";
             this.labelHot.Size = new System.Drawing.Size(60, 15);
             this.labelHot.TabIndex = 1;
@@ -176,7 +176,7 @@ namespace ScadaApplication.Controls
             // 
             // labelCold
             // 
-            this.labelCold.Location = new System.Drawing.Point(85, 125);
+            this.labelCold.Location = new System.Drawing.Point(85, 117);
             this.labelCold.Name = "labelCold";
             this.labelCold.Size = new System.Drawing.Size(60, 15);
             this.labelCold.TabIndex = 2;
@@ -186,16 +186,16 @@ namespace ScadaApplication.Controls
             // 
             this.labelBar.BackColor = System.Drawing.Color.White;
             this.labelBar.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.labelBar.Location = new System.Drawing.Point(55, 24);
+            this.labelBar.Location = new System.Drawing.Point(55, 22);
             this.labelBar.Name = "labelBar";
-            this.labelBar.Size = new System.Drawing.Size(25, 116);
+            this.labelBar.Size = new System.Drawing.Size(25, 110);
             this.labelBar.TabIndex = 3;
             this.labelBar.Paint += new System.Windows.Forms.PaintEventHandler(this.OnBarPaint);
             // 
             // labelValue
             // 
             this.labelValue.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.labelValue.Location = new System.Drawing.Point(25, 146);
+            this.labelValue.Location = new System.Drawing.Point(25, 136);
             this.labelValue.Name = "labelValue";
             this.labelValue.Size = new System.Drawing.Size(100, 22);
             this.labelValue.TabIndex = 4;
