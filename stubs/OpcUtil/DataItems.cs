@@ -58,18 +58,48 @@ namespace OpcUtil
     }
 
     /// <summary>
+    /// A numeric value with its units.
+    /// </summary>
+    public abstract class DataItemNumber : DataItem
+    {
+        protected double value;
+        private string units = "";
+
+        public event EventHandler UnitsChanged;
+
+        public string Units { get { return this.units; } }
+
+        internal override string Text { get { return Format(this.value); } }
+
+        internal override void Read(string suffix, string text)
+        {
+            double number;
+            if (suffix == ".Units")
+            {
+                if (this.units != text)
+                {
+                    this.units = text;
+                    UnitsChanged?.Invoke(this, EventArgs.Empty);
+                }
+            }
+            else if (suffix == "" && TryNumber(text, out number) && this.value != number)
+            {
+                this.value = number;
+                RaiseValueChanged();
+            }
+        }
+    }
+
+    /// <summary>
     /// A numeric value with limits and units, shown and set by knobs, sliders and input boxes.
     /// </summary>
-    public class DataItemKnob : DataItem
+    public class DataItemKnob : DataItemNumber
     {
-        private double value;
         private double min = 0;
         private double max = 100;
-        private string units = "";
 
         public event EventHandler MinChanged;
         public event EventHandler MaxChanged;
-        public event EventHandler UnitsChanged;
 
         /// <summary>
         /// Setting a value that equals the present one at the single precision the controls hold
@@ -91,20 +121,13 @@ namespace OpcUtil
 
         public double Min { get { return this.min; } }
         public double Max { get { return this.max; } }
-        public string Units { get { return this.units; } }
-
-        internal override string Text { get { return Format(this.value); } }
 
         internal override void Read(string suffix, string text)
         {
             double number;
-            if (suffix == ".Units")
+            if (suffix != ".Min" && suffix != ".Max")
             {
-                if (this.units != text)
-                {
-                    this.units = text;
-                    UnitsChanged?.Invoke(this, EventArgs.Empty);
-                }
+                base.Read(suffix, text);
             }
             else if (!TryNumber(text, out number))
             {
@@ -120,51 +143,20 @@ namespace OpcUtil
                 this.max = number;
                 MaxChanged?.Invoke(this, EventArgs.Empty);
             }
-            else if (suffix == "" && this.value != number)
-            {
-                this.value = number;
-                RaiseValueChanged();
-            }
         }
     }
 
     /// <summary>
     /// A measured value with its units.
     /// </summary>
-    public class DataItemMeter : DataItem
+    public class DataItemMeter : DataItemNumber
     {
-        private double value;
-        private string units = "";
-
-        public event EventHandler UnitsChanged;
-
         public double Value { get { return this.value; } }
-        public string Units { get { return this.units; } }
 
         /// <summary>
         /// The value with two decimals, as the meters show it.
         /// </summary>
         public string FormattedValue { get { return this.value.ToString("0.00"); } }
-
-        internal override string Text { get { return Format(this.value); } }
-
-        internal override void Read(string suffix, string text)
-        {
-            double number;
-            if (suffix == ".Units")
-            {
-                if (this.units != text)
-                {
-                    this.units = text;
-                    UnitsChanged?.Invoke(this, EventArgs.Empty);
-                }
-            }
-            else if (suffix == "" && TryNumber(text, out number) && this.value != number)
-            {
-                this.value = number;
-                RaiseValueChanged();
-            }
-        }
     }
 
     /// <summary>
