@@ -529,6 +529,8 @@ namespace ScadaApplication
             catch (Exception)
             {
                 MessageBox.Show(new Form() { TopMost = true }, ScadaApplication.Resources.Translation.Strings.MsgFileInvalid);
+                // The computers removed above leave the status strip too.
+                UpdateStatusStrip();
             }
                         
             // Close file
@@ -619,7 +621,10 @@ namespace ScadaApplication
             //Add the Drawing items
             foreach (DrawingItem di in scadaSerializable.DrawingItems)
             {
+                // AddDrawingItem names the item anew; the name read from the file is kept.
+                string itemName = di.ItemName;
                 scadaWindow.AddDrawingItem(di);
+                di.ItemName = itemName;
             }
 
             // Operations store item IDs from the file, so they are resolved only after both the

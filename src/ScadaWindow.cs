@@ -782,6 +782,9 @@ namespace ScadaApplication
 			switch ((ContextMenuEnum)e.ClickedItem.Tag)
 			{
 				case ContextMenuEnum.Properties:
+					// Closed first: Mono keeps the menu open over the dialog, where a click on
+					// its Delete would remove the drawing.
+					this.contextMenuStrip.Close();
 					// objectSelected was set by the mouse-down that opened this menu.
 					DrawItemPropertiesForm itemPropertiesForm = new DrawItemPropertiesForm(this.drawingItems, objectSelected);
 					if (itemPropertiesForm.ShowDialog() == DialogResult.OK)

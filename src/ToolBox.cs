@@ -262,6 +262,10 @@ namespace ScadaApplication
 			
 			this.labelDrawingItem.Visible = (this.comboBoxSource.SelectedIndex == 1);
 			this.listBoxDrawingItem.Visible = (this.comboBoxSource.SelectedIndex == 1);
+			// Mono scales the designer's layout after the constructor placed the drawing-item pair,
+			// so the pair takes the scada-item pair's spot and width here.
+			this.labelDrawingItem.Location = this.labelScadaItems.Location;
+			this.listBoxDrawingItem.Bounds = this.listBoxScadaItems.Bounds;
 
 			this.source = (string)this.comboBoxSource.SelectedItem;
 		}

@@ -30,7 +30,7 @@ namespace OpcUtil
         /// </summary>
         internal abstract void Read(string suffix, string text);
 
-        protected void RaiseValueChanged()
+        protected internal void RaiseValueChanged()
         {
             ValueChanged?.Invoke(this, EventArgs.Empty);
         }

@@ -3,7 +3,7 @@
 // folder named by the environment variable SCADA_OPC_DIR (the current folder when it is not set),
 // holding one "Instrument.Member=value" line per data item (".Min", ".Max" and ".Units" lines give
 // a knob's limits and units). A thread reads the file every few hundred milliseconds, sets the
-// items whose value changed and writes back the values the program sets.
+// items whose value changed (every item at the first read) and writes back the values the program sets.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -81,11 +81,19 @@ namespace OpcUtil
 
         private void Run()
         {
+            bool delivered = false;
             while (this.running)
             {
                 if (Exchange())
                 {
                     this.OpcApp.LvdacConnectedToOpc.Value = true;
+                    // A connection that starts hands every value on, changed or not, so each
+                    // bound item and operation reflects the server at each Start.
+                    if (!delivered)
+                    {
+                        this.OpcApp.Items.ToList().ForEach(i => i.RaiseValueChanged());
+                        delivered = true;
+                    }
                 }
                 Thread.Sleep(PERIOD);
             }

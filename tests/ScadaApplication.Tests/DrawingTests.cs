@@ -109,9 +109,11 @@ namespace ScadaApplication.Tests
 
                 Mouse(window, "OnMouseDown", MouseButtons.Right, new Point(150, 100));
                 List<string> refusal = null;
-                bool stayedOpen = false;
+                bool stayedOpen = false, menuOpen = true;
                 List<string> seen = WithDialogs(() => MenuClick(window, "contextMenuProperties"), dialog =>
                 {
+                    // The drawing's menu is closed, so no click on its Delete reaches the canvas.
+                    menuOpen = Field<ContextMenuStrip>(window, "contextMenuStrip").Visible;
                     // Mono's timer does not tick again inside its own handler, so the refusal's
                     // message box is answered by a second WithDialogs.
                     Field<TextBox>(dialog, "textBoxName").Text = "Rectangle1";
@@ -128,6 +130,7 @@ namespace ScadaApplication.Tests
                 Assert.StartsWith(Strings.Properties + ":", Assert.Single(seen));
                 Assert.Contains(Strings.MsgDuplicateDrawingItemNameText, Assert.Single(refusal));
                 Assert.True(stayedOpen);
+                Assert.False(menuOpen);
                 Assert.Equal("Arrow", line.ItemName);
                 Assert.Equal(Color.Red.ToArgb(), line.ArgbColor);
                 Assert.Equal("4", line.Thickness);

@@ -65,6 +65,7 @@ namespace ScadaApplication.Tests
                     knob.InitializeLocation();
                     Text text = (Text)AddDrawing(toolbox, 3);
                     text.TextValue = "Pump";
+                    text.ItemName = "Pump label";
                     text.ObjectColor = Color.Green;
                     operation = new Operation { Name = "show pump", ThenAction = 1, ThenDrawingItem = text };
                     operation.UpdateIdList();
@@ -89,6 +90,7 @@ namespace ScadaApplication.Tests
                     Assert.Equal(new Point(300, 200), knob.InitLocation);
                     Text text = Assert.IsType<Text>(Assert.Single(window.DrawingItems));
                     Assert.Equal("Pump", text.TextValue);
+                    Assert.Equal("Pump label", text.ItemName);
                     Assert.Equal(Color.Green.ToArgb(), text.ArgbColor);
                     Operation loaded = Assert.Single(Field<OperationsManager>(form, "operationsManager").Operations);
                     Assert.Equal("show pump", loaded.Name);

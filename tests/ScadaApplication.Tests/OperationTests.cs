@@ -39,6 +39,8 @@ namespace ScadaApplication.Tests
             {
                 server.Write("lab1", "ChopperCtrl.DutyCycleMeter=10");
                 AddItem(form, METER);
+                ScadaItem knob = AddItem(form, KNOB);
+                knob.Title = "DC Knob";
                 DrawingItem rectangle = AddDrawing(form, RECTANGLE);
                 Assert.True(Field<ToolStripButton>(form, "toolStripButtonOperation").Enabled);
 
@@ -47,6 +49,9 @@ namespace ScadaApplication.Tests
                     Add(dialog);
                     Condition(dialog, 0, 0, GREATER, 0, "50");
                     Actions(dialog, HIDE, rectangle.ItemName, SHOW, rectangle.ItemName);
+                    Add(dialog);
+                    Condition(dialog, 0, 1, GREATER, 0, "50");
+                    Actions(dialog, HIDE, knob.GetActiveTitle(), NOTHING, null);
                 });
 
                 // Meters show their value once the canvas is enabled, 3 s after Start.
@@ -59,6 +64,17 @@ namespace ScadaApplication.Tests
                 server.Write("lab1", "ChopperCtrl.DutyCycleMeter=40");
                 Pump(1000);
                 Assert.True(rectangle.Visible);
+
+                // IF knob > 50 THEN hide it. Design shows it again; a second Start applies the
+                // server's value, unchanged since the first Start read it.
+                server.Write("lab1", "ChopperCtrl.DutyCycleMeter=40", "ChopperCtrl.DutyCycleKnob=80");
+                Pump(1000);
+                Assert.False(knob.Visible);
+                Click(form, "toolStripButtonDesign");
+                Assert.True(knob.Visible);
+                Click(form, "toolStripButtonStart");
+                Pump(3500);
+                Assert.False(knob.Visible);
                 Click(form, "toolStripButtonDesign");
             }
         }

@@ -42,6 +42,10 @@ namespace LabVolt.Windows.Forms
         private const int PIXELS_PER_STEP = 4;
 
         private float value = 0;
+        private float minValue = 0;
+        private float maxValue = 100;
+        private string minText = "";
+        private string maxText = "";
 
         private bool dragging = false;
         private Point dragStart;
@@ -82,8 +86,10 @@ namespace LabVolt.Windows.Forms
 
         /// <summary>Value change for each step of the drag.</summary>
         public float FineStep { get; set; } = 1;
-        public float MinValue { get; set; } = 0;
-        public float MaxValue { get; set; } = 100;
+
+        /// <summary>The limits and their labels; a change repaints.</summary>
+        public float MinValue { get { return this.minValue; } set { this.minValue = value; this.Invalidate(); } }
+        public float MaxValue { get { return this.maxValue; } set { this.maxValue = value; this.Invalidate(); } }
 
         /// <summary>Clamped to MinValue..MaxValue; a change repaints and raises ValueChanged.</summary>
         public float Value
@@ -109,8 +115,8 @@ namespace LabVolt.Windows.Forms
 
         public float MinAngle { get; set; } = 30;
         public float MaxAngle { get; set; } = 330;
-        public string MinText { get; set; } = "";
-        public string MaxText { get; set; } = "";
+        public string MinText { get { return this.minText; } set { this.minText = value; this.Invalidate(); } }
+        public string MaxText { get { return this.maxText; } set { this.maxText = value; this.Invalidate(); } }
         public Font TextFont { get; set; } = Control.DefaultFont;
 
         /// <summary>Outer radius of the tick ring; smaller when the control is too small for it.</summary>
