@@ -16,8 +16,18 @@ namespace OpcUtil
         /// True when the program set the value since it was last written to the server.
         /// </summary>
         internal bool Pending;
+        /// <summary>
+        /// True when a handler was added since the last read: the next read hands it the value,
+        /// as a server does for a new subscription.
+        /// </summary>
+        internal volatile bool Subscribed;
+        private EventHandler valueChanged;
 
-        public event EventHandler ValueChanged;
+        public event EventHandler ValueChanged
+        {
+            add { this.valueChanged += value; this.Subscribed = true; }
+            remove { this.valueChanged -= value; }
+        }
 
         /// <summary>
         /// The value as the server file holds it.
@@ -32,7 +42,7 @@ namespace OpcUtil
 
         protected internal void RaiseValueChanged()
         {
-            ValueChanged?.Invoke(this, EventArgs.Empty);
+            this.valueChanged?.Invoke(this, EventArgs.Empty);
         }
 
         protected static bool TryNumber(string text, out double value)

@@ -3,7 +3,8 @@
 // folder named by the environment variable SCADA_OPC_DIR (the current folder when it is not set),
 // holding one "Instrument.Member=value" line per data item (".Min", ".Max" and ".Units" lines give
 // a knob's limits and units). A thread reads the file every few hundred milliseconds, sets the
-// items whose value changed (every item at the first read) and writes back the values the program sets.
+// items whose value changed, hands the value to handlers added since the last read and writes back
+// the values the program sets.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -81,19 +82,11 @@ namespace OpcUtil
 
         private void Run()
         {
-            bool delivered = false;
             while (this.running)
             {
                 if (Exchange())
                 {
                     this.OpcApp.LvdacConnectedToOpc.Value = true;
-                    // A connection that starts hands every value on, changed or not, so each
-                    // bound item and operation reflects the server at each Start.
-                    if (!delivered)
-                    {
-                        this.OpcApp.Items.ToList().ForEach(i => i.RaiseValueChanged());
-                        delivered = true;
-                    }
                 }
                 Thread.Sleep(PERIOD);
             }
@@ -164,6 +157,14 @@ namespace OpcUtil
                 {
                     item.Read(suffix, line.Substring(equal + 1).Trim());
                 }
+            }
+
+            // The program binds its items at each Start, after the connection started: each item
+            // bound since the last read gets its value, changed or not.
+            foreach (DataItem item in this.OpcApp.Items.Where(i => i.Subscribed))
+            {
+                item.Subscribed = false;
+                item.RaiseValueChanged();
             }
             return true;
         }
