@@ -406,6 +406,13 @@ namespace ScadaApplication.Controls
 		private void OnEnabledChanged(object sender, EventArgs e)
 		{
 			UpdateDisplay();
+
+			// A disabled meter showed 0 and handed it on, so the value shown again is handed on
+			// too, in Start only.
+			if ((Enabled == true) && (mode == ModeEnum.Start))
+			{
+				ItemValueChanged();
+			}
 		}
 		
 		/// <summary>
@@ -626,6 +633,7 @@ namespace ScadaApplication.Controls
 			this.Size = new System.Drawing.Size(112, 152);
 			this.Paint += new PaintEventHandler(this.OnPaint);
 			this.Resize += new System.EventHandler(this.OnResize);
+			this.EnabledChanged += new System.EventHandler(this.OnEnabledChanged);
 			this.ResumeLayout(false);
 
 		}

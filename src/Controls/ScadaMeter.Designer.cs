@@ -41,6 +41,13 @@ namespace ScadaApplication.Controls
         private void OnEnabledChanged(object sender, EventArgs e)
         {
             this.UpdateDisplay();
+
+            // A disabled meter showed nothing and handed on 0, so the value shown again is handed
+            // on too. The value label is enabled only in Start with the canvas enabled.
+            if (this.labelMeterValue.Enabled)
+            {
+                this.ItemValueChanged();
+            }
         }
         #endregion // Constructor
 

@@ -66,15 +66,18 @@ namespace ScadaApplication.Tests
                 Assert.True(rectangle.Visible);
 
                 // IF knob > 50 THEN hide it. Design shows it again; a second Start applies the
-                // server's value, unchanged since the first Start read it.
+                // server's value, unchanged since the first Start read it, and the meter's value,
+                // which reached it while the canvas was still disabled.
                 server.Write("lab1", "ChopperCtrl.DutyCycleMeter=40", "ChopperCtrl.DutyCycleKnob=80");
                 Pump(1000);
                 Assert.False(knob.Visible);
                 Click(form, "toolStripButtonDesign");
                 Assert.True(knob.Visible);
+                server.Write("lab1", "ChopperCtrl.DutyCycleMeter=60", "ChopperCtrl.DutyCycleKnob=80");
                 Click(form, "toolStripButtonStart");
                 Pump(3500);
                 Assert.False(knob.Visible);
+                Assert.False(rectangle.Visible);
                 Click(form, "toolStripButtonDesign");
             }
         }
