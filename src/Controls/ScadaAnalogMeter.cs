@@ -393,6 +393,7 @@ namespace ScadaApplication.Controls
 		{
 			if( disposing )
 			{
+				DetachOpcHandlers();
 				if (components != null) 
 				{
 					components.Dispose();
@@ -402,6 +403,15 @@ namespace ScadaApplication.Controls
 		}
 
 		#region Custom component codes
+		private void DetachOpcHandlers()
+		{
+			if (this.opcMeter != null)
+			{
+				this.opcMeter.ValueChanged -= new EventHandler(OnMeterValueChanged);
+				this.opcMeter.UnitsChanged -= new EventHandler(OnMeterUnitsChanged);
+			}
+		}
+
 		//Calls when the control's enabled property changes
 		private void OnEnabledChanged(object sender, EventArgs e)
 		{
@@ -422,10 +432,10 @@ namespace ScadaApplication.Controls
 		/// <param name="opcMeter">The OPC item.</param>
 		public void SetOpcBinding(DataItemMeter opcMeter)
 		{
+			DetachOpcHandlers();
 			this.opcMeter = opcMeter;
 
-			// Handlers are added on every call, so binding the same item twice makes each change
-			// update the display twice.
+			// Handlers are detached from the previously bound item before being added to this one.
 			this.opcMeter.ValueChanged += new EventHandler(OnMeterValueChanged);
 			this.opcMeter.UnitsChanged += new EventHandler(OnMeterUnitsChanged);
 
