@@ -27,6 +27,7 @@ namespace ScadaApplication.Controls
         private DataItemKnob opcInput;
 
         private bool zeroReturn = false;
+        private bool updatingFromOpc = false;
 
         #endregion // Variables
 
@@ -63,7 +64,15 @@ namespace ScadaApplication.Controls
             trackBar.TickFrequency = (trackBar.Maximum - trackBar.Minimum) / 10;
 
             //Update value
-            trackBar.Value = (int)opcInput.Value;
+            updatingFromOpc = true;
+            try
+            {
+                trackBar.Value = (int)opcInput.Value;
+            }
+            finally
+            {
+                updatingFromOpc = false;
+            }
         }
         #endregion
 
@@ -171,7 +180,15 @@ namespace ScadaApplication.Controls
             }
             else
             {
-                trackBar.Value = (int)opcInput.Value;
+                updatingFromOpc = true;
+                try
+                {
+                    trackBar.Value = (int)opcInput.Value;
+                }
+                finally
+                {
+                    updatingFromOpc = false;
+                }
                 labelValue.Text = opcInput.Value.ToString("0.0");
 
                 // For the trend recorder
@@ -228,6 +245,9 @@ namespace ScadaApplication.Controls
         }
         private void OnTrackBarValueChanged(object sender, EventArgs e)
         {
+            if (updatingFromOpc)
+                return;
+
             opcInput.Value = (double)trackBar.Value;
         }
 

@@ -174,7 +174,14 @@ namespace ScadaApplication.Tests
                     if (input is ScadaKnob)
                         Field<LabVolt.Windows.Forms.LVKnobBtn>(input, "knobBtn").Value = 70 + type;
                     else if (input is ScadaSlider)
+                    {
+                        // A server value that is no whole number is not written back truncated.
+                        server.Write("lab1", "AnalogOutput1.Command.Max=1000", "AnalogOutput1.Command=56.5");
+                        Call(computer.Connection, "Exchange");
+                        Call(computer.Connection, "Exchange");
+                        Assert.Contains("AnalogOutput1.Command=56.5", System.IO.File.ReadAllLines(server.File("lab1")));
                         Field<TrackBar>(input, "trackBar").Value = 70 + type;
+                    }
                     else
                     {
                         Field<TextBox>(input, "textBoxValue").Text = setpoint;
