@@ -35,6 +35,10 @@ namespace ScadaApplication.Controls
         #region Public methods
         public void SetOpcBinding(DataItemSwitch opcSwitch)
         {
+            if (this.opcSwitch != null)
+            {
+                this.opcSwitch.ValueChanged -= OnSwitchValueChanged;
+            }
             this.opcSwitch = opcSwitch;
             this.opcSwitch.ValueChanged += OnSwitchValueChanged;
 
@@ -119,6 +123,10 @@ namespace ScadaApplication.Controls
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (this.opcSwitch != null))
+            {
+                this.opcSwitch.ValueChanged -= OnSwitchValueChanged;
             }
             base.Dispose(disposing);
         }
