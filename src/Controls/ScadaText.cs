@@ -59,7 +59,7 @@ namespace ScadaApplication.Controls
         labelTextValue.Text = "";
         // The label is cleared right away rather than waiting for the value-changed event to fill
         // it back in.
-        opcText.Value = "";
+        if (opcText != null) opcText.Value = "";
       }
     }
 
