@@ -23,7 +23,7 @@ namespace ScadaApplication.Instruments.AnalogOutput.ScadaItems
         }
 
         /// <summary>
-        /// Unlike the parameterless constructor, this one does not call UpdateInterface. Clone
+        /// Like the parameterless constructor, this one calls UpdateInterface. Clone
         /// builds its copy through this constructor.
         /// </summary>
         public KnobFrequency(AoIndex aoIndex)
@@ -31,6 +31,7 @@ namespace ScadaApplication.Instruments.AnalogOutput.ScadaItems
             this.index = (int)aoIndex;
             InitializeComponent();
             InitializeControls();
+            UpdateInterface();
         }
 
         #region Class Methods
