@@ -483,7 +483,11 @@ namespace ScadaApplication
                     }
                 }
 
-                float prevVal = Convert.ToSingle(textBoxPos[this.cursorSelected].Text);
+                float prevVal;
+                if (!float.TryParse(textBoxPos[this.cursorSelected].Text, out prevVal))
+                {
+                    return;
+                }
                 // The cursor keeps its data value from the Pos box. The axis window slides under
                 // it instead, so the cursor follows the pointer while its number stays the same.
                 cursor.MoveabledPos = prevVal;
@@ -687,19 +691,31 @@ namespace ScadaApplication
 
         private void OnTextBoxMinLostFocus(object sender, EventArgs e)
         {
-            float v = Convert.ToSingle(this.textBoxMin[((int)((TextBox)sender).Tag)].Text);
+            float v;
+            if (!float.TryParse(this.textBoxMin[((int)((TextBox)sender).Tag)].Text, out v))
+            {
+                return;
+            }
             this.textBoxMin[((int)((TextBox)sender).Tag)].Text = GetValueFormated(v);
         }
 
         private void OnTextBoxMaxLostFocus(object sender, EventArgs e)
         {
-            float v = Convert.ToSingle(this.textBoxMax[((int)((TextBox)sender).Tag)].Text);
+            float v;
+            if (!float.TryParse(this.textBoxMax[((int)((TextBox)sender).Tag)].Text, out v))
+            {
+                return;
+            }
             this.textBoxMax[((int)((TextBox)sender).Tag)].Text = GetValueFormated(v);
         }
 
         private void OnTextBoxPosLostFocus(object sender, EventArgs e)
         {
-            float v = Convert.ToSingle(this.textBoxPos[((int)((TextBox)sender).Tag)].Text);
+            float v;
+            if (!float.TryParse(this.textBoxPos[((int)((TextBox)sender).Tag)].Text, out v))
+            {
+                return;
+            }
             this.textBoxPos[((int)((TextBox)sender).Tag)].Text = GetValueFormated(v);
         }
 

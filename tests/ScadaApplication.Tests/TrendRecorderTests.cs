@@ -156,6 +156,10 @@ namespace ScadaApplication.Tests
                 pos.Text = "1.5";
                 Call(recorder, "OnTextBoxPosLostFocus", pos, EventArgs.Empty);
                 Assert.Equal("1.50", pos.Text);
+                // A box left empty keeps its text.
+                pos.Text = "";
+                Call(recorder, "OnTextBoxPosLostFocus", pos, EventArgs.Empty);
+                Assert.Equal("", pos.Text);
             }
         }
 
@@ -191,6 +195,14 @@ namespace ScadaApplication.Tests
                 Mouse(panel, "OnMouseUp", onCursors);
                 Assert.Equal(-50f, axes[7].Min, 1f);
                 Assert.Equal(0f, axes[1].Min);
+
+                // With its Pos box empty, the cursor is grabbed but its axis stays.
+                float min = axes[7].Min;
+                Field<TextBox[]>(recorder, "textBoxPos")[7].Text = "";
+                Mouse(panel, "OnMouseDown", new Point(onCursors.X, panel.NorthPanelWidth + height / 2));
+                Mouse(panel, "OnMouseMove", new Point(onCursors.X, panel.NorthPanelWidth + height / 4));
+                Mouse(panel, "OnMouseUp", onCursors);
+                Assert.Equal(min, axes[7].Min);
             }
         }
 
