@@ -23,14 +23,15 @@ namespace ScadaApplication.Instruments.AnalogOutput.ScadaItems
         }
 
         /// <summary>
-        /// This constructor skips the UpdateInterface call that the parameterless one makes, and
-        /// Clone builds its copy through it.
+        /// Like the parameterless constructor, this one calls UpdateInterface, and Clone builds
+        /// its copy through it.
         /// </summary>
         public KnobAmplitude(AoIndex aoIndex)
         {
             this.index = (int)aoIndex;
             InitializeComponent();
             InitializeControls();
+            UpdateInterface();
         }
 
         #region Class Methods
