@@ -31,6 +31,10 @@ namespace ScadaApplication.Controls
 
         public void SetOpcBinding(DataItemComboBox opcComboBox)
         {
+            if (this.opcComboBox != null)
+            {
+                this.opcComboBox.ValueChanged -= new EventHandler(OnComboBoxValueChanged);
+            }
             this.opcComboBox = opcComboBox;
 
             this.opcComboBox.ValueChanged += new EventHandler(OnComboBoxValueChanged);

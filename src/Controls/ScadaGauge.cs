@@ -40,6 +40,11 @@ namespace ScadaApplication.Controls
         #region Public methods
         public void SetOpcBinding(DataItemMeter opcGauge)
         {
+            if (this.opcGauge != null)
+            {
+                this.opcGauge.ValueChanged -= OnGaugeValueChanged;
+                this.opcGauge.UnitsChanged -= OnGaugeValueChanged;
+            }
             this.opcGauge = opcGauge;
             this.opcGauge.ValueChanged += OnGaugeValueChanged;
             this.opcGauge.UnitsChanged += OnGaugeValueChanged;

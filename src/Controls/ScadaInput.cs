@@ -55,8 +55,7 @@ namespace ScadaApplication.Controls
         /// </summary>
         public void UpdateInterface()
         {
-            // The old control stays subscribed to the data item, so it is not disposed (a disposed
-            // control fails on the server thread's next change); bound to an item of its own, it
+            // Bound to an item of its own, the old control is detached from the data item: it
             // neither shows nor sets the item any more.
             if (input != null)
             {

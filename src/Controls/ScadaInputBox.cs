@@ -36,6 +36,11 @@ namespace ScadaApplication.Controls
         #region Public methods
         public void SetOpcBinding(DataItemKnob opcInputBox)
         {
+            if (this.opcInputBox != null)
+            {
+                this.opcInputBox.ValueChanged -= OnInputBoxValueChanged;
+                this.opcInputBox.UnitsChanged -= OnInputBoxValueChanged;
+            }
             this.opcInputBox = opcInputBox;
             this.opcInputBox.ValueChanged += OnInputBoxValueChanged;
             this.opcInputBox.UnitsChanged += OnInputBoxValueChanged;

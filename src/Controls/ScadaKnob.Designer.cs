@@ -41,6 +41,13 @@ namespace ScadaApplication.Controls
         #region Public methods
         public void SetOpcBinding(DataItemKnob opcKnob)
         {
+            if (this.opcKnob != null)
+            {
+                this.opcKnob.ValueChanged -= OnKnobValueChanged;
+                this.opcKnob.MinChanged -= OnKnobMinChanged;
+                this.opcKnob.MaxChanged -= OnKnobMaxChanged;
+                this.opcKnob.UnitsChanged -= OnKnobUnitsChanged;
+            }
             this.opcKnob = opcKnob;
             this.opcKnob.ValueChanged += OnKnobValueChanged;
             this.opcKnob.MinChanged += OnKnobMinChanged;

@@ -35,6 +35,10 @@ namespace ScadaApplication.Controls
         #region Public methods
         public void SetOpcBinding(DataItemLed opcLed)
         {
+            if (this.opcLed != null)
+            {
+                this.opcLed.ValueChanged -= OnLedValueChanged;
+            }
             this.opcLed = opcLed;
             this.opcLed.ValueChanged += OnLedValueChanged;
 

@@ -54,6 +54,11 @@ namespace ScadaApplication.Controls
         #region Public methods
         public void SetOpcBinding(DataItemMeter opcMeter)
         {
+            if (this.opcMeter != null)
+            {
+                this.opcMeter.ValueChanged -= OnMeterValueChanged;
+                this.opcMeter.UnitsChanged -= OnMeterUnitsChanged;
+            }
             this.opcMeter = opcMeter;
             this.opcMeter.ValueChanged += OnMeterValueChanged;
             this.opcMeter.UnitsChanged += OnMeterUnitsChanged;

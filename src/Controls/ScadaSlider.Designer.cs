@@ -42,6 +42,13 @@ namespace ScadaApplication.Controls
         #region Public methods
         public void SetOpcBinding(DataItemKnob opcInput)
         {
+            if (this.opcInput != null)
+            {
+                this.opcInput.ValueChanged -= OnSliderValueChanged;
+                this.opcInput.MinChanged -= OnSliderMinChanged;
+                this.opcInput.MaxChanged -= OnSliderMaxChanged;
+                this.opcInput.UnitsChanged -= OnSliderUnitsChanged;
+            }
             this.opcInput = opcInput;
             this.opcInput.ValueChanged += OnSliderValueChanged;
             this.opcInput.MinChanged += OnSliderMinChanged;

@@ -32,11 +32,12 @@ namespace ScadaApplication.Controls
       UpdateText();
     }
     public void SetOpcBinding(DataItemText opcText) {
+      if (this.opcText != null) {
+        this.opcText.ValueChanged -= new EventHandler(this.OnTextValueChanged);
+      }
       // The cast changes nothing because the parameter is already a DataItemText; a null argument
       // will throw on the next line.
       this.opcText = opcText as DataItemText;
-      // Each call adds another handler, so binding the same item twice runs every update twice;
-      // the old binding is never unsubscribed.
       this.opcText.ValueChanged += new EventHandler(this.OnTextValueChanged);
       this.UpdateText();
     }
