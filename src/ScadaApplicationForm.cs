@@ -205,14 +205,14 @@ namespace ScadaApplication
                         foreach (Computer computer in toolbox.Computers)
                         {
                             // clean handler
-                            (((OpcUtil.LVDacEms.DataApp)computer.Connection.OpcApp).LvdacConnectedToOpc).ValueChanged -= new System.EventHandler(OnLvdacConnectedToOpcValueChanged);
+                            (computer.Connection.OpcApp.LvdacConnectedToOpc).ValueChanged -= new System.EventHandler(OnLvdacConnectedToOpcValueChanged);
                             // subscribe
-                            (((OpcUtil.LVDacEms.DataApp)computer.Connection.OpcApp).LvdacConnectedToOpc).ValueChanged += new System.EventHandler(OnLvdacConnectedToOpcValueChanged);
+                            (computer.Connection.OpcApp.LvdacConnectedToOpc).ValueChanged += new System.EventHandler(OnLvdacConnectedToOpcValueChanged);
 
                             // clean handler
-                            (((OpcUtil.LVDacEms.DataApp)computer.Connection.OpcApp).ProductKey).ValueChanged -= new System.EventHandler(OnProductKeyValueChanged);
+                            (computer.Connection.OpcApp.ProductKey).ValueChanged -= new System.EventHandler(OnProductKeyValueChanged);
                             // subscribe
-                            (((OpcUtil.LVDacEms.DataApp)computer.Connection.OpcApp).ProductKey).ValueChanged += new System.EventHandler(OnProductKeyValueChanged);
+                            (computer.Connection.OpcApp.ProductKey).ValueChanged += new System.EventHandler(OnProductKeyValueChanged);
 
                         }
                     }
@@ -362,7 +362,7 @@ namespace ScadaApplication
                 {
                     // The connection value is read only in Start mode. In other modes only the
                     // empty circle and the not-connected tooltip are shown.
-                    if (((OpcUtil.LVDacEms.DataApp)computer.Connection.OpcApp).LvdacConnectedToOpc.Value == true)
+                    if (computer.Connection.OpcApp.LvdacConnectedToOpc.Value == true)
                     {
                         // Draw filled circle
                         graphics.FillEllipse(Brushes.Lime, 5, 5, CONNECTED_CIRCLE_SIZE, CONNECTED_CIRCLE_SIZE);

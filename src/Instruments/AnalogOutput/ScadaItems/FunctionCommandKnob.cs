@@ -49,11 +49,11 @@ namespace ScadaApplication.Instruments.AnalogOutput.ScadaItems
             {
                 // The computer and its connection must be assigned before Connect. The cast throws
                 // InvalidCastException if OpcApp is not a DataApp.
-                this.opcAnalogOutput = (OpcInstAnalogOutput)((DataApp)this.computer.Connection.OpcApp).AnalogOutput1;
+                this.opcAnalogOutput = this.computer.Connection.OpcApp.AnalogOutput1;
             }
             else
             {
-                this.opcAnalogOutput = (OpcInstAnalogOutput)((DataApp)this.computer.Connection.OpcApp).AnalogOutput2;
+                this.opcAnalogOutput = this.computer.Connection.OpcApp.AnalogOutput2;
             }
             // Binding happens only here. Construction and Clone leave the knob unbound by this
             // class.

@@ -52,11 +52,11 @@ namespace ScadaApplication.Instruments.AnalogOutput.ScadaItems
             {
                 // The computer and its connection must be assigned before Connect. The cast throws
                 // InvalidCastException if OpcApp is not a DataApp.
-                this.opcAnalogOutput = (OpcInstAnalogOutput)((DataApp)computer.Connection.OpcApp).AnalogOutput1;
+                this.opcAnalogOutput = computer.Connection.OpcApp.AnalogOutput1;
             }
             else
             {
-                this.opcAnalogOutput = (OpcInstAnalogOutput)((DataApp)computer.Connection.OpcApp).AnalogOutput2;
+                this.opcAnalogOutput = computer.Connection.OpcApp.AnalogOutput2;
             }
             // All three controls bind to the same channel object: the two knobs to Frequency and
             // Amplitude, and the switch to Started.

@@ -41,9 +41,9 @@ namespace ScadaApplication.Instruments.AnalogOutput.ScadaItems
             // Index 0 selects AnalogOutput1 and any other value selects AnalogOutput2. computer
             // must be assigned before Connect, and the casts throw on other types.
             if (index == 0)
-                opcAnalogOutput = (OpcInstAnalogOutput)((DataApp)computer.Connection.OpcApp).AnalogOutput1;
+                opcAnalogOutput = computer.Connection.OpcApp.AnalogOutput1;
             else
-                opcAnalogOutput = (OpcInstAnalogOutput)((DataApp)computer.Connection.OpcApp).AnalogOutput2;
+                opcAnalogOutput = computer.Connection.OpcApp.AnalogOutput2;
 
             this.SetOpcBinding(opcAnalogOutput.Frequency);
         }

@@ -35,9 +35,9 @@ namespace ScadaApplication.Instruments.AnalogOutput.ScadaItems
             // Index 0 selects AnalogOutput1 and any other value selects AnalogOutput2. The casts
             // throw if the connection holds other types.
             if (index == 0)
-                opcAnalogOutput = (OpcInstAnalogOutput)((DataApp)computer.Connection.OpcApp).AnalogOutput1;
+                opcAnalogOutput = computer.Connection.OpcApp.AnalogOutput1;
             else
-                opcAnalogOutput = (OpcInstAnalogOutput)((DataApp)computer.Connection.OpcApp).AnalogOutput2;
+                opcAnalogOutput = computer.Connection.OpcApp.AnalogOutput2;
 
             this.SetOpcBinding(opcAnalogOutput.Started);
         }

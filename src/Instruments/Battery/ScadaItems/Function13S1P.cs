@@ -35,7 +35,7 @@ namespace ScadaApplication.Instruments.Battery.ScadaItems
         {
             // Requires computer and its connection to be set before the call; the casts throw
             // InvalidCastException if the link's objects are of other types.
-            opcBattery = (OpcInstBatteryModule)((DataApp)computer.Connection.OpcApp).BatteryModule;
+            opcBattery = computer.Connection.OpcApp.BatteryModule;
             // Each control is bound to its own reading of the same module object, so every meter
             // follows the one module selected on this connection.
             meterVoltage.SetOpcBinding(((DataInstBatteryModule)opcBattery).VoltageValueMeter);

@@ -35,7 +35,7 @@ namespace ScadaApplication.Instruments.Battery.ScadaItems
         {
             // Works only once computer has a live connection; a data link of another type makes
             // the casts throw.
-            opcBattery = (OpcInstBatteryModule)((DataApp)computer.Connection.OpcApp).BatteryModule;
+            opcBattery = computer.Connection.OpcApp.BatteryModule;
             meterVoltage.SetOpcBinding(((DataInstBatteryModule)opcBattery).VoltageValueMeter);
             meterCurrent.SetOpcBinding(((DataInstBatteryModule)opcBattery).CurrentValueMeter);
             meterPower.SetOpcBinding(((DataInstBatteryModule)opcBattery).PowerValueMeter);

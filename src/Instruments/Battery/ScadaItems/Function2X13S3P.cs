@@ -35,7 +35,7 @@ namespace ScadaApplication.Instruments.Battery.ScadaItems
         {
             // All bindings come from the single battery module object of the connection; a missing
             // or mistyped connection makes this throw.
-            opcBattery = (OpcInstBatteryModule)((DataApp)computer.Connection.OpcApp).BatteryModule;
+            opcBattery = computer.Connection.OpcApp.BatteryModule;
             meterVoltage.SetOpcBinding(((DataInstBatteryModule)opcBattery).VoltageValueMeter);
             meterCurrent.SetOpcBinding(((DataInstBatteryModule)opcBattery).CurrentValueMeter);
             meterPower.SetOpcBinding(((DataInstBatteryModule)opcBattery).PowerValueMeter);

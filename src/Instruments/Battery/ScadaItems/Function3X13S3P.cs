@@ -44,7 +44,7 @@ namespace ScadaApplication.Instruments.Battery.ScadaItems
         {
             // Both casts throw if the connection's OpcApp is not a DataApp or its BatteryModule is
             // not an OpcInstBatteryModule. computer must be assigned before Connect.
-            opcBattery = (OpcInstBatteryModule)((DataApp)computer.Connection.OpcApp).BatteryModule;
+            opcBattery = computer.Connection.OpcApp.BatteryModule;
 
             this.meterVoltage.SetOpcBinding(opcBattery.VoltageValueMeter);
             this.meterCurrent.SetOpcBinding(opcBattery.CurrentValueMeter);

@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.Battery.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).BatteryModule.StartStopToggle);
+            SetOpcBinding(computer.Connection.OpcApp.BatteryModule.StartStopToggle);
         }
 
         public override void InitializeControls()

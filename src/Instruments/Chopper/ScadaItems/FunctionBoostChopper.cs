@@ -45,7 +45,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         {
             // The cast throws InvalidCastException unless the OPC application is a DataApp.
             // computer must be assigned before Connect.
-            opcChopperCtrl = ( (DataApp)computer.Connection.OpcApp).ChopperCtrl;
+            opcChopperCtrl = computer.Connection.OpcApp.ChopperCtrl;
             // These are the same signals the standalone knobs bind to, so a panel knob and its
             // standalone twin show and set one server value.
             knobDutyCycle.SetOpcBinding(opcChopperCtrl.DutyCycleKnob);

@@ -44,7 +44,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         {
             // The cast throws InvalidCastException unless the OPC application is a DataApp.
             // computer must be assigned before Connect.
-            opcChopperCtrl = ( (DataApp)computer.Connection.OpcApp).ChopperCtrl;
+            opcChopperCtrl = computer.Connection.OpcApp.ChopperCtrl;
             // This is the same CommandKnob signal the standalone KnobCommand binds to, so both set
             // one server value.
             knobCommand.SetOpcBinding(opcChopperCtrl.CommandKnob);

@@ -37,7 +37,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         public override void Connect()
         {
             // Initialize Chopper Controller            
-            this.opcChopperCtrl = (OpcInstChopperCtrl)this.computer.Connection.OpcApp.ChopperCtrl;
+            this.opcChopperCtrl = this.computer.Connection.OpcApp.ChopperCtrl;
             this.knobCommand.SetOpcBinding(this.opcChopperCtrl.CommandKnob);
             this.meterDutyCycle.SetOpcBinding(this.opcChopperCtrl.DutyCycleMeter);
             this.switchStartStop.SetOpcBinding(this.opcChopperCtrl.StartStopToggle);

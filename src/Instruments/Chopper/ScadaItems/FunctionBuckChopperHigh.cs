@@ -36,7 +36,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         public override void Connect()
         {
             // Initialize Chopper Controller            
-            this.opcChopperCtrl = (OpcInstChopperCtrl)this.computer.Connection.OpcApp.ChopperCtrl;
+            this.opcChopperCtrl = this.computer.Connection.OpcApp.ChopperCtrl;
             this.knobDutyCycle.SetOpcBinding(this.opcChopperCtrl.DutyCycleKnob);
             this.knobSwitchingFreq.SetOpcBinding(this.opcChopperCtrl.SwitchingFreqKnob);
             this.meterDutyCycle.SetOpcBinding(this.opcChopperCtrl.DutyCycleMeter);

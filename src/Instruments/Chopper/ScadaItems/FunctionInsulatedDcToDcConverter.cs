@@ -32,7 +32,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         public override void Connect()
         {
             // Gets instrument data
-            opcChopperCtrl = ((DataApp)computer.Connection.OpcApp).ChopperCtrl;
+            opcChopperCtrl = computer.Connection.OpcApp.ChopperCtrl;
 
             // Sets binding here.
             knobDutyCycle.SetOpcBinding(opcChopperCtrl.DutyCycleKnob);

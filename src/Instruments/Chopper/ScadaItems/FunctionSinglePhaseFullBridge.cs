@@ -32,7 +32,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         {
             // The cast assumes the connection's ChopperCtrl is an OpcInstChopperCtrl; any other
             // type throws InvalidCastException here.
-            opcChopperCtrl = (OpcInstChopperCtrl)computer.Connection.OpcApp.ChopperCtrl;
+            opcChopperCtrl = computer.Connection.OpcApp.ChopperCtrl;
 
             // Binding happens only in Connect, so before it runs the knobs and switch are not tied
             // to any device value.

@@ -30,7 +30,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         {
             // The cast assumes the connection's ChopperCtrl is an OpcInstChopperCtrl; any other
             // type throws InvalidCastException here.
-            opcChopperCtrl = (OpcInstChopperCtrl)computer.Connection.OpcApp.ChopperCtrl;
+            opcChopperCtrl = computer.Connection.OpcApp.ChopperCtrl;
 
             // Only frequency is bound; no other setpoint on ChopperCtrl is tied to this panel.
             knobFrequency.SetOpcBinding(opcChopperCtrl.FrequencyKnob);

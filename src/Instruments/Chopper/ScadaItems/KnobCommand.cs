@@ -43,7 +43,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         {
             // The cast throws InvalidCastException unless the OPC application is a DataApp.
             // computer must be set before Connect.
-            opcChopperCtrl = ( (DataApp)computer.Connection.OpcApp).ChopperCtrl;
+            opcChopperCtrl = computer.Connection.OpcApp.ChopperCtrl;
 
             SetOpcBinding(opcChopperCtrl.CommandKnob);
         }

@@ -41,7 +41,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         {
             // The cast throws InvalidCastException unless the connection's OPC application is a
             // DataApp. computer must already be assigned here.
-            opcChopperCtrl = ( (DataApp)computer.Connection.OpcApp).ChopperCtrl;
+            opcChopperCtrl = computer.Connection.OpcApp.ChopperCtrl;
 
             SetOpcBinding(opcChopperCtrl.FrequencyKnob);
         }

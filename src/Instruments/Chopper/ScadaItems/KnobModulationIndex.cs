@@ -19,7 +19,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).ChopperCtrl.ModulationIndexKnob);
+            SetOpcBinding(computer.Connection.OpcApp.ChopperCtrl.ModulationIndexKnob);
         }
 
         public override void InitializeControls()

@@ -30,7 +30,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         {
             // The cast throws InvalidCastException unless the connection's OPC application is a
             // DataApp.
-            opcChopperCtrl = ((DataApp) computer.Connection.OpcApp).ChopperCtrl;
+            opcChopperCtrl = computer.Connection.OpcApp.ChopperCtrl;
 
             SetOpcBinding(opcChopperCtrl.PeakVoltageKnob);
         }

@@ -42,7 +42,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         {
             // The cast throws InvalidCastException unless the OPC application is a DataApp.
             // computer must be assigned before Connect.
-            opcChopperCtrl = ( (DataApp)computer.Connection.OpcApp).ChopperCtrl;
+            opcChopperCtrl = computer.Connection.OpcApp.ChopperCtrl;
 
             SetOpcBinding(opcChopperCtrl.SpeedKnob);
         }

@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).ChopperCtrl.NRefMeter);
+            SetOpcBinding(computer.Connection.OpcApp.ChopperCtrl.NRefMeter);
         }
 
         public override void InitializeControls()

@@ -33,7 +33,7 @@ namespace ScadaApplication.Instruments.Dfig.ScadaItems
 		{
 			// The DFIG items come from the connection's OPC application, so this must run only
 			// after the computer is assigned and connected.
-			opcDfig = ((DataApp)(computer.Connection.OpcApp)).Dfig;
+			opcDfig = computer.Connection.OpcApp.Dfig;
 			knobSpeedCommand.SetOpcBinding(opcDfig.SpeedCommandKnob);
 			ledEncoder.SetOpcBinding(opcDfig.EncoderLed);
 			switchStartStop.SetOpcBinding(opcDfig.StartStopSwitch);

@@ -42,7 +42,7 @@ namespace ScadaApplication.Instruments.Dfig.ScadaItems
         {
             // The cast throws InvalidCastException if the connection's OPC application is not a
             // DataApp. computer must be assigned before Connect is called.
-            opcDfig = ((DataApp)computer.Connection.OpcApp).Dfig;
+            opcDfig = computer.Connection.OpcApp.Dfig;
 
             SetOpcBinding(opcDfig.SpeedCommandKnob);
         }

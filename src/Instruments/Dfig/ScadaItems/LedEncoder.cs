@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.Dfig.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Dfig.EncoderLed);
+            SetOpcBinding(computer.Connection.OpcApp.Dfig.EncoderLed);
         }
 
         public override void InitializeControls()

@@ -27,7 +27,7 @@ namespace ScadaApplication.Instruments.DigitalOutputModule.ScadaItems
         /// </summary>
         public static DataItemSwitch[] GetOutputs(Computer computer, int index)
         {
-            DataApp dataApp = (DataApp)computer.Connection.OpcApp;
+            DataApp dataApp = computer.Connection.OpcApp;
             return index == (int)Instruments.DigitalOutput ? dataApp.DigitalOutput.Outputs : dataApp.DigitalOutputModule.Outputs;
         }
 

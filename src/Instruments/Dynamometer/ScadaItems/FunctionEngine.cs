@@ -26,7 +26,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
         /// </summary>
         public override void Connect()
         {
-            opcDynamometer = ((DataApp)computer.Connection.OpcApp).Dynamometer;
+            opcDynamometer = computer.Connection.OpcApp.Dynamometer;
 
             sliderFuelRackPosition.SetOpcBinding(opcDynamometer.FuelRackPositionSlider);
             meterSpeed.SetOpcBinding(opcDynamometer.SpeedMeter);

@@ -34,7 +34,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
         /// </summary>
         public override void Connect()
         {
-            opcDynamometer = ((DataApp)computer.Connection.OpcApp).Dynamometer;
+            opcDynamometer = computer.Connection.OpcApp.Dynamometer;
             sliderVaneSpeed.SetOpcBinding(opcDynamometer.VaneSpeedSlider);
             meterVaneOpening.SetOpcBinding(opcDynamometer.VaneOpeningMeter);
             meterSpeed.SetOpcBinding(opcDynamometer.SpeedMeter);

@@ -34,7 +34,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
         /// </summary>
         public override void Connect()
         {
-            opcDynamometer = ((DataApp)computer.Connection.OpcApp).Dynamometer;
+            opcDynamometer = computer.Connection.OpcApp.Dynamometer;
             sliderWindSpeed.SetOpcBinding(opcDynamometer.WindSpeedSlider);
             meterSpeed.SetOpcBinding(opcDynamometer.SpeedMeter);
             meterTorque.SetOpcBinding(opcDynamometer.TorqueMeter);

@@ -33,7 +33,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
         /// </summary>
         public override void Connect()
         {
-            opcDynamometer = ((DataApp)computer.Connection.OpcApp).Dynamometer;
+            opcDynamometer = computer.Connection.OpcApp.Dynamometer;
             meterSpeed.SetOpcBinding(opcDynamometer.SpeedMeter);
             meterTorque.SetOpcBinding(opcDynamometer.TorqueMeter);
             meterPower.SetOpcBinding(opcDynamometer.PowerMeter);

@@ -23,7 +23,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
         {
             // The cast fails with an exception if the connection's OpcApp is not a LVDacEms
             // DataApp.
-            opcDynamometer = ((OpcUtil.LVDacEms.DataApp)computer.Connection.OpcApp).Dynamometer;
+            opcDynamometer = computer.Connection.OpcApp.Dynamometer;
             // Only the knob differs from the torque panel: it binds the speed setpoint, all other
             // controls share the same dynamometer points.
             knobSpeed.SetOpcBinding(opcDynamometer.SpeedKnob);

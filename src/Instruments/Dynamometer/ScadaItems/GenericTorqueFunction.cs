@@ -23,7 +23,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
         {
             // The cast fails with an exception if the connection's OpcApp is not a LVDacEms
             // DataApp.
-            opcDynamometer = ((OpcUtil.LVDacEms.DataApp)computer.Connection.OpcApp).Dynamometer;
+            opcDynamometer = computer.Connection.OpcApp.Dynamometer;
             // Only the knob differs from the speed panel: it binds the torque setpoint, all other
             // controls share the same dynamometer points.
             knobTorque.SetOpcBinding(opcDynamometer.TorqueKnob);

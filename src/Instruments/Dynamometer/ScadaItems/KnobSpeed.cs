@@ -19,7 +19,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
 
         public override void Connect()
         {
-            opcDynamometer = ((OpcUtil.LVDacEms.DataApp)computer.Connection.OpcApp).Dynamometer;
+            opcDynamometer = computer.Connection.OpcApp.Dynamometer;
             SetOpcBinding(opcDynamometer.SpeedKnob);
         }
 

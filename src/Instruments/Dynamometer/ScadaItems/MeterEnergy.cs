@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Dynamometer.EnergyMeter);
+            SetOpcBinding(computer.Connection.OpcApp.Dynamometer.EnergyMeter);
         }
 
         public override void InitializeControls()

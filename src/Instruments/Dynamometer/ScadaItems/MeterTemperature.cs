@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Dynamometer.TemperatureMeter);
+            SetOpcBinding(computer.Connection.OpcApp.Dynamometer.TemperatureMeter);
         }
 
         public override void InitializeControls()

@@ -27,7 +27,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
         public override void Connect()
         {
             // This cast throws if the connection's OPC application is not a DataApp.
-            opcDynamometer = ((DataApp)computer.Connection.OpcApp).Dynamometer;
+            opcDynamometer = computer.Connection.OpcApp.Dynamometer;
 
             SetOpcBinding(opcDynamometer.FuelRackPositionSlider);
         }

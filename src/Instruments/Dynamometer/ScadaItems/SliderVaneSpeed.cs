@@ -19,7 +19,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Dynamometer.VaneSpeedSlider);
+            SetOpcBinding(computer.Connection.OpcApp.Dynamometer.VaneSpeedSlider);
         }
 
         public override void InitializeControls()

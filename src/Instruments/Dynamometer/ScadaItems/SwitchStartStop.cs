@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.Dynamometer.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Dynamometer.StartStopSwitch);
+            SetOpcBinding(computer.Connection.OpcApp.Dynamometer.StartStopSwitch);
         }
 
         public override void InitializeControls()

@@ -41,7 +41,7 @@ namespace ScadaApplication.Instruments.Generator.ScadaItems
             // Computer and its connection must be set before this call. If OpcApp is not a
             // DataApp, or Generator is not an OpcInstGenerator, the cast throws
             // InvalidCastException.
-            opcGenerator = (OpcUtil.LVDacEms.OpcInstGenerator)((OpcUtil.LVDacEms.DataApp)computer.Connection.OpcApp).Generator;
+            opcGenerator = (OpcUtil.LVDacEms.OpcInstGenerator)computer.Connection.OpcApp.Generator;
 
             SetOpcBinding(opcGenerator.RelayOutputComboBox);
         }

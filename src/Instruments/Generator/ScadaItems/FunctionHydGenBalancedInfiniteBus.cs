@@ -44,7 +44,7 @@ namespace ScadaApplication.Instruments.Generator.ScadaItems
         {
             // Computer and its connection must be set first. If OpcApp is not a DataApp, or
             // Generator is not an OpcInstGenerator, the cast throws InvalidCastException.
-            opcGenerator = (OpcInstGenerator)((DataApp)computer.Connection.OpcApp).Generator;
+            opcGenerator = computer.Connection.OpcApp.Generator;
 
             // Meters
             meterGenVoltage.SetOpcBinding(opcGenerator.GenVoltageMeter);

@@ -65,7 +65,7 @@ public class FunctionHydGenDeadBus : ScadaItem
     {
         // The casts fail with an InvalidCastException if the connection's OPC app is not a DataApp
         // or its generator is not an OpcInstGenerator, and then no control gets bound.
-        opcGenerator = (OpcInstGenerator)((DataApp)computer.Connection.OpcApp).Generator;
+        opcGenerator = computer.Connection.OpcApp.Generator;
         // Each control reads from or writes to its own generator item, so swapping two bindings
         // shows one quantity under another's title.
         meterGenVoltage.SetOpcBinding(opcGenerator.GenVoltageMeter);

@@ -45,7 +45,7 @@ namespace ScadaApplication.Instruments.Generator.ScadaItems
         {
             // Needs computer and its connection set first. The casts throw if the connection's app
             // is not a DataApp or its generator is not an OpcInstGenerator.
-            opcGenerator = (OpcInstGenerator)((DataApp)computer.Connection.OpcApp).Generator;
+            opcGenerator = computer.Connection.OpcApp.Generator;
 
             // Connect Meters with opcGenerator
             meterGenVoltage.SetOpcBinding(opcGenerator.GenVoltageMeter);

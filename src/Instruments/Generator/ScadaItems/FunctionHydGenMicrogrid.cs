@@ -32,7 +32,7 @@ namespace ScadaApplication.Instruments.Generator.ScadaItems
         public override void Connect()
         {
             // OPC Generator instance
-            opcGenerator = (OpcInstGenerator)((DataApp)computer.Connection.OpcApp).Generator;
+            opcGenerator = computer.Connection.OpcApp.Generator;
 
             // Meters
             meterGenVoltage.SetOpcBinding(opcGenerator.GenVoltageMeter);

@@ -28,7 +28,7 @@ namespace ScadaApplication.Instruments.Generator.ScadaItems
         {
             // Throws if the connection's app or generator is of another type; computer must be set
             // first.
-            opcGenerator = (OpcInstGenerator)((DataApp)computer.Connection.OpcApp).Generator;
+            opcGenerator = computer.Connection.OpcApp.Generator;
             SetOpcBinding(opcGenerator.VoltageCommandKnob);
         }
 

@@ -25,7 +25,7 @@ namespace ScadaApplication.Instruments.Generator.ScadaItems
 
         public override void Connect()
         {
-            opcGenerator = (OpcInstGenerator)((DataApp)computer.Connection.OpcApp).Generator;
+            opcGenerator = computer.Connection.OpcApp.Generator;
             // Throws if the connection's app or generator is of another type; computer must be set
             // first.
             SetOpcBinding(opcGenerator.VoltageDroopKnob);

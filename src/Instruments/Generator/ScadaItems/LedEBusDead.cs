@@ -26,7 +26,7 @@ namespace ScadaApplication.Instruments.Generator.ScadaItems
         {
             // Needs computer and its connection set first. The casts throw if the app or generator
             // is of another type.
-            opcGenerator = (OpcInstGenerator)((DataApp)computer.Connection.OpcApp).Generator;
+            opcGenerator = computer.Connection.OpcApp.Generator;
             SetOpcBinding(opcGenerator.EBusDeadLed);
         }
 

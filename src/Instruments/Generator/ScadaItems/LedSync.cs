@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.Generator.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Generator.SyncLed);
+            SetOpcBinding(computer.Connection.OpcApp.Generator.SyncLed);
         }
 
         public override void InitializeControls()

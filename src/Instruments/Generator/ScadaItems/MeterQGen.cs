@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.Generator.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Generator.QGenMeter);
+            SetOpcBinding(computer.Connection.OpcApp.Generator.QGenMeter);
         }
 
         public override void InitializeControls()

@@ -34,7 +34,7 @@ namespace ScadaApplication.Instruments.HomeEnergy.ScadaItems
         {
             // Requires the computer connection to be set; the cast assumes its OPC application is
             // a DataApp, otherwise this throws.
-            opcHomeEnergy = ((DataApp)computer.Connection.OpcApp).HomeEnergy;
+            opcHomeEnergy = computer.Connection.OpcApp.HomeEnergy;
             knobActiveCurrent.SetOpcBinding(opcHomeEnergy.ActiveCurrentKnob);
             knobReactiveCurrent.SetOpcBinding(opcHomeEnergy.ReactiveCurrentKnob);
             meterDutyCycle.SetOpcBinding(opcHomeEnergy.DutyCycleMeter);

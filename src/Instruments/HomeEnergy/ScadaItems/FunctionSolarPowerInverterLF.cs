@@ -35,7 +35,7 @@ namespace ScadaApplication.Instruments.HomeEnergy.ScadaItems
         {
             // Requires the computer connection; the cast throws if its OPC application is not a
             // DataApp.
-            opcHomeEnergy = ((DataApp)computer.Connection.OpcApp).HomeEnergy;
+            opcHomeEnergy = computer.Connection.OpcApp.HomeEnergy;
             meterInputVoltage.SetOpcBinding(opcHomeEnergy.InputVoltageMeter);
             meterInputCurrent.SetOpcBinding(opcHomeEnergy.InputCurrentMeter);
             meterInputPower.SetOpcBinding(opcHomeEnergy.InputPowerMeter);

@@ -34,7 +34,7 @@ namespace ScadaApplication.Instruments.HomeEnergy.ScadaItems
         {
             // Requires the computer connection; the cast throws if its OPC application is not a
             // DataApp.
-            opcHomeEnergy = ((DataApp)computer.Connection.OpcApp).HomeEnergy;
+            opcHomeEnergy = computer.Connection.OpcApp.HomeEnergy;
             meterDutyCycle.SetOpcBinding(opcHomeEnergy.DutyCycleMeter);
             meterDcBusVoltage.SetOpcBinding(opcHomeEnergy.DcBusVoltageMeter);
             meterBatteryVoltage.SetOpcBinding(opcHomeEnergy.BatteryVoltageMeter);

@@ -32,7 +32,7 @@ namespace ScadaApplication.Instruments.HomeEnergy.ScadaItems
         {
             // Throws InvalidCastException unless HomeEnergy is an OpcInstHomeEnergy, and computer
             // must be set first.
-            opcHomeEnergy = (OpcInstHomeEnergy)computer.Connection.OpcApp.HomeEnergy;
+            opcHomeEnergy = computer.Connection.OpcApp.HomeEnergy;
             SetOpcBinding(opcHomeEnergy.ActiveCurrentKnob);
         }
 

@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.HomeEnergy.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).HomeEnergy.InputVoltageMeter);
+            SetOpcBinding(computer.Connection.OpcApp.HomeEnergy.InputVoltageMeter);
         }
 
         public override void InitializeControls()

@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.HomeEnergy.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).HomeEnergy.StartStopToggle);
+            SetOpcBinding(computer.Connection.OpcApp.HomeEnergy.StartStopToggle);
         }
 
         public override void InitializeControls()

@@ -38,7 +38,7 @@ namespace ScadaApplication.Instruments.Hvdc.ScadaItems
         {
             // Throws InvalidCastException unless the connection's Hvdc object is an OpcInstHvdc,
             // and computer must already be set before Connect is called.
-            opcHvdc = (OpcInstHvdc)computer.Connection.OpcApp.Hvdc;
+            opcHvdc = computer.Connection.OpcApp.Hvdc;
 
             // Each knob is bound to its own bridge's firing-angle item, so swapping these two
             // lines would swap which bridge each knob drives.

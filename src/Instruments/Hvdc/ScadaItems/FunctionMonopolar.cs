@@ -41,7 +41,7 @@ namespace ScadaApplication.Instruments.Hvdc.ScadaItems
         {
             // Throws InvalidCastException unless the connection's Hvdc object is an OpcInstHvdc,
             // and computer must already be set before Connect is called.
-            opcHvdc = (OpcInstHvdc)computer.Connection.OpcApp.Hvdc;
+            opcHvdc = computer.Connection.OpcApp.Hvdc;
 
             // The two command knobs are inputs, while the two alpha meters bound below only
             // display values.

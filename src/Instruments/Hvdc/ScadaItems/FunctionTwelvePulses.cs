@@ -37,7 +37,7 @@ namespace ScadaApplication.Instruments.Hvdc.ScadaItems
         {
             // Throws InvalidCastException unless the connection's Hvdc object is an OpcInstHvdc,
             // and computer must already be set before Connect is called.
-            opcHvdc = (OpcInstHvdc)computer.Connection.OpcApp.Hvdc;
+            opcHvdc = computer.Connection.OpcApp.Hvdc;
 
             // This mode binds a single firing-angle item, unlike the dual-bridge view, which binds
             // one per bridge.

@@ -32,7 +32,7 @@ namespace ScadaApplication.Instruments.Hvdc.ScadaItems
         /**************************************************************************/
         public override void Connect()
         {
-            opcHvdc = ((DataApp)computer.Connection.OpcApp).Hvdc;
+            opcHvdc = computer.Connection.OpcApp.Hvdc;
             // Binds the knob to the Command2 item. Needs the computer's Connection, with OpcApp
             // being a DataApp.
             SetOpcBinding(opcHvdc.Command2Knob);

@@ -33,7 +33,7 @@ namespace ScadaApplication.Instruments.Hvdc.ScadaItems
         /**************************************************************************/
         public override void Connect()
         {
-            opcHvdc = ((DataApp)computer.Connection.OpcApp).Hvdc;
+            opcHvdc = computer.Connection.OpcApp.Hvdc;
             // Binds the knob to the FiringAngle2 item. Needs the computer's Connection, with
             // OpcApp being a DataApp.
             SetOpcBinding(opcHvdc.FiringAngle2Knob);

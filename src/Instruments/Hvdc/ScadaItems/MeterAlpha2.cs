@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.Hvdc.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Hvdc.Alpha2Meter);
+            SetOpcBinding(computer.Connection.OpcApp.Hvdc.Alpha2Meter);
         }
 
         public override void InitializeControls()

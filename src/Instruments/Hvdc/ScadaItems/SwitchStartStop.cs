@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.Hvdc.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Hvdc.StartStopSwitch);
+            SetOpcBinding(computer.Connection.OpcApp.Hvdc.StartStopSwitch);
         }
 
         public override void InitializeControls()

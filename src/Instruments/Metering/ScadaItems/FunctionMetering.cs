@@ -31,7 +31,7 @@ namespace ScadaApplication.Instruments.Metering.ScadaItems
         {
             // Needs computer and its Connection to be set and OpcApp to be a DataApp; otherwise
             // the cast or member access throws.
-            opcMetering = ((DataApp)computer.Connection.OpcApp).Metering;
+            opcMetering = computer.Connection.OpcApp.Metering;
             // Meter indexes are zero-based, so M1 binds to Meters[0] and M18 to Meters[17]. Meters
             // must hold at least 18 entries or the indexing throws.
             scadaMeterM1.SetOpcBinding(opcMetering.Meters[0]);

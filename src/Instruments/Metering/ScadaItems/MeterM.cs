@@ -21,7 +21,7 @@ namespace ScadaApplication.Instruments.Metering.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Metering.Meters[number - 1]);
+            SetOpcBinding(computer.Connection.OpcApp.Metering.Meters[number - 1]);
         }
 
         public override void InitializeControls()

@@ -41,7 +41,7 @@ namespace ScadaApplication.Instruments.Pmsm.ScadaItems
             // Connect needs computer set and Connection.OpcApp to be a DataApp, or the cast or
             // dereference throws. The duty-cycle and start/stop items are shared with other PMSM
             // panels.
-            opcPmsm = ((DataApp)computer.Connection.OpcApp).Pmsm;
+            opcPmsm = computer.Connection.OpcApp.Pmsm;
             knobDutyCycle.SetOpcBinding(opcPmsm.DutyCycleKnob);
             switchStartStop.SetOpcBinding(opcPmsm.StartStopToggle);
         }

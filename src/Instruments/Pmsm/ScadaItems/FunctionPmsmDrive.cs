@@ -45,7 +45,7 @@ namespace ScadaApplication.Instruments.Pmsm.ScadaItems
             // This throws if computer is unset or OpcApp is not a DataApp. FrequencyKnob,
             // SpeedKnob and StartStopToggle are the same items bound by the inverter, wind-turbine
             // and BLDC panels.
-            opcPmsm = ((DataApp)computer.Connection.OpcApp).Pmsm;
+            opcPmsm = computer.Connection.OpcApp.Pmsm;
             knobFrequency.SetOpcBinding(opcPmsm.FrequencyKnob);
             knobSpeed.SetOpcBinding(opcPmsm.SpeedKnob);
             switchStartStop.SetOpcBinding(opcPmsm.StartStopToggle);

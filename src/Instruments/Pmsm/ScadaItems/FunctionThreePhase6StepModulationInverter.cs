@@ -40,7 +40,7 @@ namespace ScadaApplication.Instruments.Pmsm.ScadaItems
         {
             // The cast needs a DataApp connection on a set computer. The frequency and start/stop
             // items are the same ones the PMSM drive panel binds.
-            opcPmsm = ((DataApp)computer.Connection.OpcApp).Pmsm;
+            opcPmsm = computer.Connection.OpcApp.Pmsm;
             knobFrequency.SetOpcBinding(opcPmsm.FrequencyKnob);
             switchStartStop.SetOpcBinding(opcPmsm.StartStopToggle);
         }

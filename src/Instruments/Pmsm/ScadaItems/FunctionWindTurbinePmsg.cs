@@ -45,7 +45,7 @@ namespace ScadaApplication.Instruments.Pmsm.ScadaItems
         {
             // This requires a DataApp connection. The generator side and grid side are started by
             // two separate toggles, and SpeedKnob is shared with the PMSM drive panel.
-            opcPmsm = ((DataApp)computer.Connection.OpcApp).Pmsm;
+            opcPmsm = computer.Connection.OpcApp.Pmsm;
             knobSpeed.SetOpcBinding(opcPmsm.SpeedKnob);
             meterDCBusVoltage.SetOpcBinding(opcPmsm.DcBusVoltageMeter);
             meterActivePower.SetOpcBinding(opcPmsm.ActivePowerMeter);

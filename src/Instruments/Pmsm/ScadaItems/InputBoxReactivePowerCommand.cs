@@ -38,7 +38,7 @@ namespace ScadaApplication.Instruments.Pmsm.ScadaItems
         {
             // This needs a set computer and a DataApp connection, or it throws. The input box
             // binds itself instead of a child control.
-            opcPmsm = ((DataApp)computer.Connection.OpcApp).Pmsm;
+            opcPmsm = computer.Connection.OpcApp.Pmsm;
             SetOpcBinding(opcPmsm.ReactivePowerCommandInputBox);
         }
 

@@ -40,7 +40,7 @@ namespace ScadaApplication.Instruments.Pmsm.ScadaItems
         {
             // This throws unless computer is set and OpcApp is a DataApp. It is the same
             // DutyCycleKnob item the BLDC panel binds.
-            opcPmsm = ((DataApp)computer.Connection.OpcApp).Pmsm;
+            opcPmsm = computer.Connection.OpcApp.Pmsm;
             SetOpcBinding(opcPmsm.DutyCycleKnob);
         }
 

@@ -24,7 +24,7 @@ namespace ScadaApplication.Instruments.Pmsm.ScadaItems {
         public override void Connect() {
             // Throws InvalidCastException if the connection's OPC app or its Pmsm is not the
             // expected type.
-            opcPmsm = (OpcInstPmsm)((DataApp)computer.Connection.OpcApp).Pmsm;
+            opcPmsm = computer.Connection.OpcApp.Pmsm;
             SetOpcBinding(((DataInstPmsm)opcPmsm).SpeedKnob);
         }
 

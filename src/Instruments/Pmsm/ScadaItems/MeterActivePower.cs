@@ -36,7 +36,7 @@ namespace ScadaApplication.Instruments.Pmsm.ScadaItems
         {
             // The meter binds itself to ActivePowerMeter. This needs a DataApp connection on a set
             // computer.
-            opcPmsm = ((DataApp)computer.Connection.OpcApp).Pmsm;
+            opcPmsm = computer.Connection.OpcApp.Pmsm;
             SetOpcBinding(opcPmsm.ActivePowerMeter);
         }
 

@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.Pmsm.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Pmsm.IqRefLimitedMeter);
+            SetOpcBinding(computer.Connection.OpcApp.Pmsm.IqRefLimitedMeter);
         }
 
         public override void InitializeControls()

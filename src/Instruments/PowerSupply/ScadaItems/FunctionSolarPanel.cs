@@ -25,7 +25,7 @@ namespace ScadaApplication.Instruments.PowerSupply.ScadaItems
         {
             // Assumes the connection's OPC application is a DataApp; any other type makes this
             // cast throw an InvalidCastException.
-            opcPowerSupply = ((DataApp)computer.Connection.OpcApp).PowerSupply;
+            opcPowerSupply = computer.Connection.OpcApp.PowerSupply;
             // Every control is bound to the same power supply node as the other modes, so only the
             // irradiance slider differs from the current mode's bindings.
             sliderIrradiance.SetOpcBinding(opcPowerSupply.IrradianceSlider);

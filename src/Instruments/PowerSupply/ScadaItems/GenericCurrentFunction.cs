@@ -24,7 +24,7 @@ namespace ScadaApplication.Instruments.PowerSupply.ScadaItems
         {
             // Binding happens only here, so the controls show no live data until Connect is
             // called, and a computer with a live connection must exist by then.
-            opcPowerSupply = ((DataApp)computer.Connection.OpcApp).PowerSupply;
+            opcPowerSupply = computer.Connection.OpcApp.PowerSupply;
             // The knob writes the current setpoint, while the meters and the LED only display
             // server values; the switch starts and stops the output.
             knobCurrent.SetOpcBinding(opcPowerSupply.CurrentKnob);

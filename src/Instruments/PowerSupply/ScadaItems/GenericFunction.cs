@@ -52,7 +52,7 @@ namespace ScadaApplication.Instruments.PowerSupply.ScadaItems
         public override void Connect()
         {
             //link to connection
-            opcPowerSupply = (OpcInstPowerSupply)(object)((DataApp)computer.Connection.OpcApp).PowerSupply;
+            opcPowerSupply = computer.Connection.OpcApp.PowerSupply;
 
             // computer must be set before Connect is called. The cast through object is only
             // checked at run time: PowerSupply must be both OpcInstPowerSupply and

@@ -53,7 +53,7 @@ namespace ScadaApplication.Instruments.PowerSupply.ScadaItems
         public override void Connect()
         {
             //link to connection
-            opcPowerSupply = (OpcInstPowerSupply)(object)((DataApp)computer.Connection.OpcApp).PowerSupply;
+            opcPowerSupply = computer.Connection.OpcApp.PowerSupply;
 
             // computer must be set before Connect is called. PowerSupply must be both
             // OpcInstPowerSupply and DataInstPowerSupply, because the cast through object is only

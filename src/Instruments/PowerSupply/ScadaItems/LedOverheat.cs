@@ -41,7 +41,7 @@ namespace ScadaApplication.Instruments.PowerSupply.ScadaItems
         {
             //link to connection
             opcPowerSupply =
-                (OpcInstPowerSupply)(object)((DataApp)computer.Connection.OpcApp).PowerSupply;
+                computer.Connection.OpcApp.PowerSupply;
 
             // computer must be set before Connect is called. A PowerSupply of the wrong type only
             // fails at run time, with InvalidCastException.

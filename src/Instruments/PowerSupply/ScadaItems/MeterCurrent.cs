@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.PowerSupply.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).PowerSupply.CurrentMeter);
+            SetOpcBinding(computer.Connection.OpcApp.PowerSupply.CurrentMeter);
         }
 
         public override void InitializeControls()

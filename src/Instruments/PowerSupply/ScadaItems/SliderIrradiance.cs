@@ -27,7 +27,7 @@ namespace ScadaApplication.Instruments.PowerSupply.ScadaItems
         public override void Connect()
         {
             // Throws if the connection holds another application or supply type.
-            opcPowerSupply = (OpcUtil.LVDacEms.OpcInstPowerSupply)((OpcUtil.LVDacEms.DataApp)computer.Connection.OpcApp).PowerSupply;
+            opcPowerSupply = (OpcUtil.LVDacEms.OpcInstPowerSupply)computer.Connection.OpcApp.PowerSupply;
 
             SetOpcBinding(((OpcUtil.LVDacEms.DataInstPowerSupply)opcPowerSupply).IrradianceSlider);
 

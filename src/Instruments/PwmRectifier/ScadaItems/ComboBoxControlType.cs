@@ -60,7 +60,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
 		{
 			// computer must be set before Connect is called, because the OPC application is
 			// reached through its connection.
-			opcPwmRectifier = ((DataApp)computer.Connection.OpcApp).PwmRectifier as OpcInstPwmRectifier;
+			opcPwmRectifier = computer.Connection.OpcApp.PwmRectifier as OpcInstPwmRectifier;
 			SetOpcBinding(opcPwmRectifier.ControlTypeComboBox);
 
 		}

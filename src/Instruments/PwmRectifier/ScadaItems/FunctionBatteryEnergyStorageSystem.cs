@@ -347,7 +347,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
 		/// </summary>
 		public override void Connect()
 		{
-			opcPwmRectifier = ((DataApp)computer.Connection.OpcApp).PwmRectifier as OpcInstPwmRectifier;
+			opcPwmRectifier = computer.Connection.OpcApp.PwmRectifier as OpcInstPwmRectifier;
 
 			comboBoxControlType.SetOpcBinding(opcPwmRectifier.ControlTypeComboBox);
 			inputBoxNominalFreq.SetOpcBinding(opcPwmRectifier.NominalFreqInputBox);

@@ -23,7 +23,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
             // Throws InvalidCastException unless the connection holds a DataApp with an
             // OpcInstPwmRectifier. Until Connect runs, none of the four controls below has an OPC
             // binding.
-            opcPwmRectifier = (OpcInstPwmRectifier)((DataApp)computer.Connection.OpcApp).PwmRectifier;
+            opcPwmRectifier = computer.Connection.OpcApp.PwmRectifier;
 
             knobDutyCycle.SetOpcBinding(opcPwmRectifier.DutyCycleKnob);
             meterDcBusVoltage.SetOpcBinding(opcPwmRectifier.DcBusVoltageMeter);

@@ -24,7 +24,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
             // Throws InvalidCastException unless the connection holds a DataApp with an
             // OpcInstPwmRectifier. Until Connect runs, the two knobs, the meter and the switch
             // stay unbound.
-            opcPwmRectifier = (OpcInstPwmRectifier)((DataApp)computer.Connection.OpcApp).PwmRectifier;
+            opcPwmRectifier = computer.Connection.OpcApp.PwmRectifier;
 
             knobActiveCurrent.SetOpcBinding(opcPwmRectifier.ActiveCurrentKnob);
             knobReactiveCurrent.SetOpcBinding(opcPwmRectifier.ReactiveCurrentKnob);

@@ -19,7 +19,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
         public override void Connect()
         {
             //--- Opc variables ---
-            opcPwmRectifier = ((OpcUtil.LVDacEms.DataApp)computer.Connection.OpcApp).PwmRectifier;
+            opcPwmRectifier = computer.Connection.OpcApp.PwmRectifier;
             // Needs computer and its connection set first; the cast throws unless OpcApp is a
             // DataApp.
             SetOpcBinding(opcPwmRectifier.ActivePowerLimitInputBox);

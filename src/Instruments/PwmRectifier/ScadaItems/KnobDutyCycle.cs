@@ -25,7 +25,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
             // Both casts throw InvalidCastException if the connection's OpcApp is not a DataApp or
             // its PwmRectifier is not an OpcInstPwmRectifier, so Connect needs a rectifier
             // connection.
-            opcPwmRectifier = (OpcInstPwmRectifier)((DataApp)computer.Connection.OpcApp).PwmRectifier;
+            opcPwmRectifier = computer.Connection.OpcApp.PwmRectifier;
             SetOpcBinding(opcPwmRectifier.DutyCycleKnob);
         }
 

@@ -19,7 +19,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
         public override void Connect()
         {
             //--- Opc variables ---
-            opcPwmRectifier = ((OpcUtil.LVDacEms.DataApp)computer.Connection.OpcApp).PwmRectifier;
+            opcPwmRectifier = computer.Connection.OpcApp.PwmRectifier;
             // Same OPC item as the knob on the inverter panel; needs computer and its connection
             // set, and OpcApp must be a DataApp.
             SetOpcBinding(opcPwmRectifier.ReactivePowerCommandKnob);

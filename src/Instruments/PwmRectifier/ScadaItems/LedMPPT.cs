@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).PwmRectifier.MPPTLed);
+            SetOpcBinding(computer.Connection.OpcApp.PwmRectifier.MPPTLed);
         }
 
         public override void InitializeControls()

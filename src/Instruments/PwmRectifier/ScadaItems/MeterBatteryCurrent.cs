@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).PwmRectifier.BatteryCurrentMeter);
+            SetOpcBinding(computer.Connection.OpcApp.PwmRectifier.BatteryCurrentMeter);
         }
 
         public override void InitializeControls()

@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).PwmRectifier.BatteryVoltageMeter);
+            SetOpcBinding(computer.Connection.OpcApp.PwmRectifier.BatteryVoltageMeter);
         }
 
         public override void InitializeControls()

@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.PwmRectifier.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).PwmRectifier.ErrorMessageText);
+            SetOpcBinding(computer.Connection.OpcApp.PwmRectifier.ErrorMessageText);
         }
 
         public override void InitializeControls()

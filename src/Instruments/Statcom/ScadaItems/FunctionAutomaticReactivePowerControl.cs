@@ -34,7 +34,7 @@ namespace ScadaApplication.Instruments.Statcom.ScadaItems
         public override void Connect()
         {
             // Uses the Statcom section of DataApp. It needs Computer and its connection set first.
-            this.opcStatcom = ((DataApp)Computer.Connection.OpcApp).Statcom;
+            this.opcStatcom = Computer.Connection.OpcApp.Statcom;
 
             this.knobPlantReactiveCurrent.SetOpcBinding(this.opcStatcom.PlantReactiveCurrentKnob);
             // The switch binds to StartStopToggle, not the StartStopSwitch tag used by the SVC

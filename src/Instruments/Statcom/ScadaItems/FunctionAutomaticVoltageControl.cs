@@ -34,7 +34,7 @@ namespace ScadaApplication.Instruments.Statcom.ScadaItems
         {
             // This reads this.computer and its connection, so both must already be assigned or
             // this line throws.
-            this.opcStatcom = (OpcInstStatcom)(object)this.computer.Connection.OpcApp.Statcom;
+            this.opcStatcom = this.computer.Connection.OpcApp.Statcom;
 
             this.knobAcBusLineVoltage.SetOpcBinding(this.opcStatcom.AcBusLineVoltageKnob);
             this.switchStartStop.SetOpcBinding(this.opcStatcom.StartStopToggle);

@@ -30,7 +30,7 @@ namespace ScadaApplication.Instruments.Statcom.ScadaItems
         {
             // This reads this.computer and its connection, so both must be assigned before Connect
             // is called.
-            this.opcStatcom = (OpcInstStatcom)(object)this.computer.Connection.OpcApp.Statcom;
+            this.opcStatcom = this.computer.Connection.OpcApp.Statcom;
 
             this.SetOpcBinding(this.opcStatcom.PlantReactiveCurrentKnob);
         }

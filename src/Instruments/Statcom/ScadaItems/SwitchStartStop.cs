@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.Statcom.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Statcom.StartStopToggle);
+            SetOpcBinding(computer.Connection.OpcApp.Statcom.StartStopToggle);
         }
 
         public override void InitializeControls()

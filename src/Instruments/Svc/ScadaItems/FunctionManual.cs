@@ -38,7 +38,7 @@ namespace ScadaApplication.Instruments.Svc.ScadaItems
         {
             // Needs Computer and its connection assigned first. The cast fails if OpcApp is not a
             // DataApp.
-            this.opcSvc = ((DataApp)Computer.Connection.OpcApp).Svc;
+            this.opcSvc = Computer.Connection.OpcApp.Svc;
 
             // KnobFiringAngle binds the same FiringAngleKnob tag, so this knob and the standalone
             // item both write one plant value.
@@ -277,7 +277,7 @@ namespace ScadaApplication.Instruments.Svc.ScadaItems
 
         public override void Connect()
         {
-            this.opcSvc = ((DataApp)Computer.Connection.OpcApp).Svc;
+            this.opcSvc = Computer.Connection.OpcApp.Svc;
 
             this.SetOpcBinding(this.opcSvc.FiringAngleKnob);
         }
@@ -343,7 +343,7 @@ namespace ScadaApplication.Instruments.Svc.ScadaItems
 
         public override void Connect()
         {
-            this.opcSvc = ((DataApp)Computer.Connection.OpcApp).Svc;
+            this.opcSvc = Computer.Connection.OpcApp.Svc;
 
             this.SetOpcBinding(this.opcSvc.CommandKnob);
         }

@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.Svc.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Svc.StartStopSwitch);
+            SetOpcBinding(computer.Connection.OpcApp.Svc.StartStopSwitch);
         }
 
         public override void InitializeControls()

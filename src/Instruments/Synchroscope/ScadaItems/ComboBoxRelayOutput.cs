@@ -27,7 +27,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
         {
             // This reads this.computer and its connection, so both must be assigned before Connect
             // is called.
-            this.opcSynchroscope = (OpcInstSynchroscope)(object)this.computer.Connection.OpcApp.Synchroscope;
+            this.opcSynchroscope = this.computer.Connection.OpcApp.Synchroscope;
 
             this.SetOpcBinding(this.opcSynchroscope.RelayOutputComboBox);
         }

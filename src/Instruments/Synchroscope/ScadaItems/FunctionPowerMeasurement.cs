@@ -51,7 +51,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             // Requires computer and its connection to be set first. The hard cast throws
             // InvalidCastException if the synchroscope object is not an OpcInstSynchroscope, so no
             // control gets bound.
-            this.opcSynchroscope = (OpcInstSynchroscope)((DataApp)computer.Connection.OpcApp).Synchroscope;
+            this.opcSynchroscope = computer.Connection.OpcApp.Synchroscope;
 
             // The designer gives meterPhase values 0 to 360 drawn over angles -180 to 180, with
             // "Slow" and "Fast" at the ends, so the bound item must deliver that value range.

@@ -30,7 +30,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
         {
             // Requires computer to be set first. The casts throw InvalidCastException if the
             // connection's app is not a DataApp or its Synchroscope is not an OpcInstSynchroscope.
-            opcSynchroscope = (OpcInstSynchroscope)((DataApp)computer.Connection.OpcApp).Synchroscope;
+            opcSynchroscope = computer.Connection.OpcApp.Synchroscope;
             // Each control is bound to its matching synchroscope item; a control left unbound
             // keeps its designer value.
             meterPhase.SetOpcBinding(opcSynchroscope.PhaseMeter);

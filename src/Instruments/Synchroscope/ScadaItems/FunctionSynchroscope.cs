@@ -43,7 +43,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
             // Both casts throw InvalidCastException if the connection's OPC app is not a DataApp
             // or its synchroscope is not an OpcInstSynchroscope. The computer must be assigned
             // before Connect runs.
-            this.opcSynchroscope = (OpcInstSynchroscope)((DataApp)computer.Connection.OpcApp).Synchroscope;
+            this.opcSynchroscope = computer.Connection.OpcApp.Synchroscope;
 
             // The phase meter is designed with values 0 to 360 spread over angles -180 to 180, so
             // a reading of 180 points at angle 0, and 0 or 360 point to the two ends.

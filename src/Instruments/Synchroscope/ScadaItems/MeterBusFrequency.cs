@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.Synchroscope.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Synchroscope.BusFrequencyMeter);
+            SetOpcBinding(computer.Connection.OpcApp.Synchroscope.BusFrequencyMeter);
         }
 
         public override void InitializeControls()

@@ -37,7 +37,7 @@ namespace ScadaApplication.Instruments.Thyristor.ScadaItems
         {
             // computer must be assigned before Connect. The cast throws if OpcApp is not a
             // DataApp.
-            opcThyristor = ((DataApp)computer.Connection.OpcApp).Thyristor;
+            opcThyristor = computer.Connection.OpcApp.Thyristor;
             meterLineCurrent.SetOpcBinding(opcThyristor.LineCurrentMeter);
             meterTRecovery.SetOpcBinding(opcThyristor.RecoveryMeter);
             ledMotorRunning.SetOpcBinding(opcThyristor.MotorRunningLed);

@@ -36,7 +36,7 @@ namespace ScadaApplication.Instruments.Thyristor.ScadaItems
         {
             // computer must be assigned before Connect. The cast throws if OpcApp is not a
             // DataApp.
-            opcThyristor = ((DataApp)computer.Connection.OpcApp).Thyristor;
+            opcThyristor = computer.Connection.OpcApp.Thyristor;
             // The knob writes FiringAngleKnob, and the meter below reads the separate
             // FiringAngleMeter item.
             knobFiringAngle.SetOpcBinding(opcThyristor.FiringAngleKnob);

@@ -33,7 +33,7 @@ namespace ScadaApplication.Instruments.Thyristor.ScadaItems
         {
             // computer must be assigned before Connect. The cast throws if OpcApp is not a
             // DataApp.
-            opcThyristor = ((DataApp)computer.Connection.OpcApp).Thyristor;
+            opcThyristor = computer.Connection.OpcApp.Thyristor;
             // These are the same three items the AC power panel binds, so both panels track the
             // same values.
             knobFiringAngle.SetOpcBinding(opcThyristor.FiringAngleKnob);

@@ -50,7 +50,7 @@ namespace ScadaApplication.Instruments.Thyristor.ScadaItems
         {
             // Connect reads computer, so it must run after computer is set; the cast fails if the
             // connection's OPC app is not an OpcUtil.LVDacEms.DataApp.
-            opcThyristor = ((OpcUtil.LVDacEms.DataApp)computer.Connection.OpcApp).Thyristor;
+            opcThyristor = computer.Connection.OpcApp.Thyristor;
 
             this.knobFiringAngle.SetOpcBinding(opcThyristor.FiringAngleKnob);
             this.meterFiringAngle.SetOpcBinding(opcThyristor.FiringAngleMeter);

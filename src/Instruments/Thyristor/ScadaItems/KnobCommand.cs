@@ -35,7 +35,7 @@ namespace ScadaApplication.Instruments.Thyristor.ScadaItems
         public override void Connect()
         {
             // Get thyristor instance
-            opcThyristor = (OpcInstThyristor)((DataApp)computer.Connection.OpcApp).Thyristor;
+            opcThyristor = computer.Connection.OpcApp.Thyristor;
 
             // Binding
             SetOpcBinding(opcThyristor.CommandKnob);

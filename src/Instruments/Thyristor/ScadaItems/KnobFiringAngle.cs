@@ -25,7 +25,7 @@ namespace ScadaApplication.Instruments.Thyristor.ScadaItems
         {
             // computer must be assigned before Connect is called. The cast throws if the
             // connection's OPC application is not a DataApp.
-            opcThyristor = ((DataApp)computer.Connection.OpcApp).Thyristor;
+            opcThyristor = computer.Connection.OpcApp.Thyristor;
             // The AC power and bridge panels bind their knobs to this same FiringAngleKnob item.
             SetOpcBinding(opcThyristor.FiringAngleKnob);
         }

@@ -18,7 +18,7 @@ namespace ScadaApplication.Instruments.Thyristor.ScadaItems
         public override void Connect()
         {
             // Needs computer and its connection set first.
-            SetOpcBinding(((DataApp)computer.Connection.OpcApp).Thyristor.StartStopToggle);
+            SetOpcBinding(computer.Connection.OpcApp.Thyristor.StartStopToggle);
         }
 
         public override void InitializeControls()
