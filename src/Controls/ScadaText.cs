@@ -35,9 +35,8 @@ namespace ScadaApplication.Controls
       if (this.opcText != null) {
         this.opcText.ValueChanged -= new EventHandler(this.OnTextValueChanged);
       }
-      // The cast changes nothing because the parameter is already a DataItemText; a null argument
-      // will throw on the next line.
-      this.opcText = opcText as DataItemText;
+      // A null argument will throw on the next line.
+      this.opcText = opcText;
       this.opcText.ValueChanged += new EventHandler(this.OnTextValueChanged);
       this.UpdateText();
     }
@@ -46,7 +45,7 @@ namespace ScadaApplication.Controls
       if (this.InvokeRequired) {
         // Data-source events can arrive on a worker thread, so the handler re-enters itself on the
         // UI thread before touching any label.
-        this.Invoke((Delegate)new ScadaText.OnTextValueChangedDelegate(this.OnTextValueChanged), sender, e);
+        this.Invoke(new ScadaText.OnTextValueChangedDelegate(this.OnTextValueChanged), sender, e);
       } else {
         this.UpdateText();
         this.ItemValueChanged();
@@ -55,7 +54,7 @@ namespace ScadaApplication.Controls
     }
     private void OnBtnButtonClick(object sender, EventArgs e) {
       if (this.InvokeRequired) {
-        this.Invoke((Delegate)new OnBtnButtonClickDelegate(this.OnBtnButtonClick), sender, e);
+        this.Invoke(new OnBtnButtonClickDelegate(this.OnBtnButtonClick), sender, e);
       } else {
         labelTextValue.Text = "";
         // The label is cleared right away rather than waiting for the value-changed event to fill

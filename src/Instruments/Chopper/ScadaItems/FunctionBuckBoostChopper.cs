@@ -47,7 +47,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         {
             // The function must be set before the base call, which may read it while initialising
             // the panel.
-            function = (Enum)LVEmsChopper.FunctionType.BUCK_BOOST_CHOPPER;
+            function = LVEmsChopper.FunctionType.BUCK_BOOST_CHOPPER;
             base.InitializeControls();
             // Translated captions replace the designer captions, so they must be set after
             // InitializeComponent has created the controls.

@@ -47,7 +47,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         {
             // The function must be set before the base call, which may read it while initialising
             // the panel.
-            function = (Enum)LVEmsChopper.FunctionType.BUCK_CHOPPER_HIGH;
+            function = LVEmsChopper.FunctionType.BUCK_CHOPPER_HIGH;
             base.InitializeControls();
             // Translated captions overwrite the designer captions and need the controls
             // InitializeComponent created.

@@ -49,7 +49,7 @@ namespace ScadaApplication.Instruments.Chopper.ScadaItems
         {
             // The function must be set before the base call, which may read it while initialising
             // the panel.
-            function = (Enum)LVEmsChopper.FunctionType.FOUR_QUADRANT;
+            function = LVEmsChopper.FunctionType.FOUR_QUADRANT;
             base.InitializeControls();
             this.knobDutyCycle.Title = Resources.Translation.Strings.DutyCycle;
             this.knobSwitchingFreq.Title = Resources.Translation.Strings.SwitchingFreq;
