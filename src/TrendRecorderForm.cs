@@ -162,8 +162,8 @@ namespace ScadaApplication
             this.graphicTimeAxis.Min = 0;
             // The time span is NB_POINTS samples times the interval, and ticks every 50 samples
             // give 10 divisions to match the grid. Example: 0.1 s gives 50 s with a tick every 5
-            // s. The literal 500 must stay equal to NB_POINTS.
-            this.graphicTimeAxis.Max = 500 * timerInterval;
+            // s.
+            this.graphicTimeAxis.Max = NB_POINTS * timerInterval;
             this.graphicTimeAxis.Invert = true;
             this.graphicTimeAxis.Units = "(s)";
             this.graphicTimeAxis.ShowUnits = true;
@@ -584,7 +584,7 @@ namespace ScadaApplication
                 this.timer.Interval = (int)(timerInterval * 1000);
 
                 this.graphicTimeAxis.Min = 0;
-                this.graphicTimeAxis.Max = 500 * timerInterval;
+                this.graphicTimeAxis.Max = NB_POINTS * timerInterval;
                 this.graphicTimeAxis.Spacing = 50 * timerInterval;
 
                 ShowTraces();
