@@ -71,15 +71,7 @@ namespace ScadaApplication.Controls
             trackBar.TickFrequency = (trackBar.Maximum - trackBar.Minimum) / 10;
 
             //Update value
-            updatingFromOpc = true;
-            try
-            {
-                trackBar.Value = (int)opcInput.Value;
-            }
-            finally
-            {
-                updatingFromOpc = false;
-            }
+            SetTrackBarFromOpc();
         }
         #endregion
 
@@ -187,15 +179,7 @@ namespace ScadaApplication.Controls
             }
             else
             {
-                updatingFromOpc = true;
-                try
-                {
-                    trackBar.Value = (int)opcInput.Value;
-                }
-                finally
-                {
-                    updatingFromOpc = false;
-                }
+                SetTrackBarFromOpc();
                 labelValue.Text = opcInput.Value.ToString("0.0");
 
                 // For the trend recorder
@@ -248,6 +232,21 @@ namespace ScadaApplication.Controls
                 slideGroupBox.Text = sliderTitle + (opcInput.Units != "" ? " (" + opcInput.Units + ")" : "");
 
                 this.Refresh();
+            }
+        }
+        /// <summary>
+        /// Shows the server's value on the track bar without writing the whole number back.
+        /// </summary>
+        private void SetTrackBarFromOpc()
+        {
+            updatingFromOpc = true;
+            try
+            {
+                trackBar.Value = (int)opcInput.Value;
+            }
+            finally
+            {
+                updatingFromOpc = false;
             }
         }
         private void OnTrackBarValueChanged(object sender, EventArgs e)
