@@ -761,18 +761,25 @@ namespace ScadaApplication
         /// <returns></returns>
         private bool SaveFile(string fn)
         {
-            // FileMode.Create truncates an existing file before anything is written.
+            // The contents are serialized in memory first: FileMode.Create truncates an existing
+            // file, so it is opened only once there is something complete to write.
             bool saved = false;
-            // Open FileStream
-            FileStream stream = File.Open(fn, FileMode.Create);
+            MemoryStream contents = new MemoryStream();
 
             try
             {
                 // Serialize contents
                 XmlSerializer serial = new XmlSerializer(typeof(ScadaSerializable));
                 ScadaSerializable scadaSerializable = GetCurrentContentsForFile();
-                // The snapshot, file name and title are updated only if serialization completes.
-                serial.Serialize(stream, scadaSerializable);
+                // The snapshot, file name and title are updated only if serialization and writing
+                // complete.
+                serial.Serialize(contents, scadaSerializable);
+
+                // Open FileStream; a file that can't be opened is reported like a failed save.
+                using (FileStream stream = File.Open(fn, FileMode.Create))
+                {
+                    contents.WriteTo(stream);
+                }
 
                 UpdateInterface();
 
@@ -788,9 +795,6 @@ namespace ScadaApplication
             {
                 MessageBox.Show(new Form() { TopMost = true }, ScadaApplication.Resources.Translation.Strings.MsgFileInvalid);
             }
-
-            // Always close the FileStream
-            stream.Close();
 
             return saved;
         }

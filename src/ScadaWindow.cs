@@ -423,6 +423,8 @@ namespace ScadaApplication
 				this.drawingItems.Remove(drawingItem);
 			}
 
+			// A removed item stays out of the list: the next release would bring it to the front.
+			this.objectSelected = null;
 			this.Invalidate();
 		}
 

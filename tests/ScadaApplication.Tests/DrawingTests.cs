@@ -186,6 +186,11 @@ namespace ScadaApplication.Tests
                 Press(window, new Point(250, 100));
                 Drag(window, new Point(300, 100), new Point(150, 150));
                 Assert.Equal(new Size(-50, 50), SizeOf(line));
+
+                // After New, a click on the empty canvas brings back none of the removed drawings.
+                WithDialogs(() => Click(form, "menuItemNew"), dialog => dialog.DialogResult = DialogResult.No);
+                Press(window, new Point(600, 500));
+                Assert.Empty(window.DrawingItems);
             }
         }
 

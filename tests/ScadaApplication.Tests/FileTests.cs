@@ -71,6 +71,12 @@ namespace ScadaApplication.Tests
                     operation.UpdateIdList();
                     Field<OperationsManager>(form, "operationsManager").Operations.Add(operation);
 
+                    // A file that can't be opened, here in a folder that is gone, is reported and
+                    // the screen stays unsaved.
+                    string gone = Path.Combine(Path.GetTempPath(), "scada-" + Guid.NewGuid().ToString("N"), "screen.scd");
+                    Assert.Contains(Strings.MsgFileInvalid, Assert.Single(WithDialogs(() => Assert.False((bool)Call(form, "SaveFile", gone)))));
+                    Assert.True((bool)Call(form, "TestChangesMade"));
+
                     Assert.True((bool)Call(form, "SaveFile", path));
                     Assert.False((bool)Call(form, "TestChangesMade"));
                 }

@@ -8,7 +8,7 @@ namespace ScadaApplication.Instruments.Dfig.ScadaItems
 {
 
 	/// <summary>
-	/// Manual mode for Dfig instrument.
+	/// Vector control function for Dfig instrument.
 	/// </summary>
 	public partial class FunctionVectorControl : ScadaItem
 	{
