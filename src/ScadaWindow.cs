@@ -423,7 +423,7 @@ namespace ScadaApplication
 				this.drawingItems.Remove(drawingItem);
 			}
 
-			// A removed item stays out of the list: the next release would bring it to the front.
+			// Cleared, so the next mouse release can't bring a removed item back into the list.
 			this.objectSelected = null;
 			this.Invalidate();
 		}

@@ -4,8 +4,8 @@ namespace ScadaApplication.Instruments.Statcom.Functions
     using ScadaApplication.Instruments.Statcom.ScadaItems;
 
     /// <summary>
-    /// Same layout as voltage mode, with the AutomaticReactivePowerControl mode and a plant reactive
-    /// current setpoint.
+    /// Same layout as voltage mode, with the AutomaticReactivePowerControl mode and a plant
+    /// reactive current setpoint.
     /// </summary>
     public class AutomaticReactivePowerControlFunction : ScadaApplication.Instruments.Function
     {
